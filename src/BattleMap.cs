@@ -1,4 +1,3 @@
-using SimpleJSON;
 using System.Collections.Generic;
 using UnityEngine;
 public class BattleFarLayer
@@ -37,7 +36,7 @@ public class BattleMap : MonoBehaviour
         SimpleObjectPool.Instance.TryGetObject(path, out instance);
       
         GameData.inst.settings = instance.GetComponent<cyrator.GameSettings>();
-        CustomLogger.LogInfo(GameData.inst.settings.settings.sceneSize);
+        CustomLogger.LogInfo(GameData.inst.settings.settings.SceneSize);
      
         // Children are always moved from index 0 because SetParent removes each from this list;
         // iterating by a rising index would skip every other child.

@@ -20,9 +20,8 @@ public class BattleTeamRankCompare : IComparer<BattlePlayer>
         }
         else
         {
-            // The uint difference is worked out before the float conversion, so fewer kills wraps
-            // to a large positive value rather than a negative one.
-            float result = a.userInfo.Update.Kills - b.userInfo.Update.Kills;
+            // Converted to float before subtracting, so fewer kills gives a negative difference.
+            float result = (float)a.userInfo.Update.Kills - b.userInfo.Update.Kills;
             if (result < 0)
             {
                 return 1;
@@ -33,9 +32,8 @@ public class BattleTeamRankCompare : IComparer<BattlePlayer>
             }
             else
             {
-                // The same wrap applies to deaths, so a player with fewer deaths gets a large
-                // positive value here.
-                result = a.userInfo.Update.Deads - b.userInfo.Update.Deads;
+                // Fewer deaths gives a negative difference and ranks first.
+                result = (float)a.userInfo.Update.Deads - b.userInfo.Update.Deads;
                 if (result<0)
                 {
                     return -1;
@@ -46,7 +44,7 @@ public class BattleTeamRankCompare : IComparer<BattlePlayer>
                 }
                 else
                 {
-                    result = a.changeFrame - b.changeFrame;
+                    result = (float)a.changeFrame - b.changeFrame;
                     if (result < 0)
                     {
                         return 1;

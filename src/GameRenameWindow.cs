@@ -213,7 +213,7 @@ public class GameRenameWindow : MonoBehaviour
 
     void ChangeHeadIconBack(Message obj)
     {
-        if (obj.errcode == (uint)ErrorCode.Success)
+        if (obj.errcode == (uint)ERROR_CODE.Success)
         {
             if (main)
             {
@@ -236,7 +236,7 @@ public class GameRenameWindow : MonoBehaviour
 
     void RenameSuccess(Message obj)
     {
-        if (obj.errcode == (uint)ErrorCode.Success)
+        if (obj.errcode == (uint)ERROR_CODE.Success)
         {
             Hide();
             FloatTips.inst.ShowMessage("改名成功！", true);

@@ -65,12 +65,12 @@ public class GameRewardWindow : BaseWindow
                     for (int i = 0; i < rewards.Count; ++i)
                     {
                         var item = rewards[i];
-                        GameObject obj = AssetManager.CreateUIObject("ItemCell");
+                        GameObject cell = AssetManager.CreateUIObject("ItemCell");
 
-                        var itemCell = obj.GetComponent<ItemCell>();
+                        var itemCell = cell.GetComponent<ItemCell>();
                         itemCell.UpdateItem(item);
-                        obj.transform.SetParent(this.slots);
-                        obj.transform.localScale = Vector3.one;
+                        cell.transform.SetParent(this.slots);
+                        cell.transform.localScale = Vector3.one;
 
                         TDM.ITDataMaster.Instance.ReportReward(item.ConfigId.ToString(), (int)item.Num, -1, "战斗结算");
                     }

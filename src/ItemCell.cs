@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-using pomelo.area;
 
 public class ItemCell : MonoBehaviour {
 

@@ -88,7 +88,7 @@ public class MyHeadWindow : MonoBehaviour
 
     void ChangeHeadIconBack(Message obj)
     {
-        if (obj.errcode == (uint)ErrorCode.Success)
+        if (obj.errcode == (uint)ERROR_CODE.Success)
         {
             if (main)
             {

@@ -1,6 +1,5 @@
 using System;
 using Entity;
-using PBMessage;
 
 
 namespace Extension{

@@ -45,7 +45,7 @@ namespace Server {
       // onUpdateItem hold one null slot per nested type, and the number of slots must match the
       // nested types declared.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Server.SharedReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::SharedReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Server.onLeave), global::Server.onLeave.Parser, new[]{ "Uid" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Server.onFrame), global::Server.onFrame.Parser, new[]{ "Index", "Physic", "Update", "TeamScore", "Kill", "SpawnExpFoods" }, null, null, null),

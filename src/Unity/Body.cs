@@ -46,9 +46,9 @@ namespace Unity {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static Google.Protobuf.Reflection.MessageDescriptor Descriptor {
-      // Index 8 is this type's position among the message types of the Config descriptor; it must
+      // Index 4 is this type's position among the message types of the Config descriptor; it must
       // follow the order there.
-      get { return global::Unity.ConfigReflection.Descriptor.MessageTypes[8]; }
+      get { return global::Unity.ConfigReflection.Descriptor.MessageTypes[4]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]

@@ -9,7 +9,7 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace Cyrator.Config {
+namespace Unity {
 
   #region Messages
   public sealed class Rect : pb::IMessage<Rect> {
@@ -47,7 +47,7 @@ namespace Cyrator.Config {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Cyrator.Config.ConfigReflection.Descriptor.MessageTypes[1]; }
+      get { return global::Unity.ConfigReflection.Descriptor.MessageTypes[1]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -220,31 +220,31 @@ namespace Cyrator.Config {
     private static readonly pb::MessageParser<Settings> _parser = new pb::MessageParser<Settings>(() => new Settings());
     /// <summary>Field number for the "move_left_force" field.</summary>
     public const int MoveLeftForceFieldNumber = 1;
-    private global::Cyrator.Config.Vecotor2 moveLeftForce_;
+    private global::Unity.Vecotor2 moveLeftForce_;
 
     /// <summary>Field number for the "move_right_force" field.</summary>
     public const int MoveRightForceFieldNumber = 2;
-    private global::Cyrator.Config.Vecotor2 moveRightForce_;
+    private global::Unity.Vecotor2 moveRightForce_;
 
     /// <summary>Field number for the "quick_left_force" field.</summary>
     public const int QuickLeftForceFieldNumber = 3;
-    private global::Cyrator.Config.Vecotor2 quickLeftForce_;
+    private global::Unity.Vecotor2 quickLeftForce_;
 
     /// <summary>Field number for the "quick_rightforce" field.</summary>
     public const int QuickRightforceFieldNumber = 4;
-    private global::Cyrator.Config.Vecotor2 quickRightforce_;
+    private global::Unity.Vecotor2 quickRightforce_;
 
     /// <summary>Field number for the "down_force" field.</summary>
     public const int DownForceFieldNumber = 5;
-    private global::Cyrator.Config.Vecotor2 downForce_;
+    private global::Unity.Vecotor2 downForce_;
 
     /// <summary>Field number for the "fly_left_force" field.</summary>
     public const int FlyLeftForceFieldNumber = 6;
-    private global::Cyrator.Config.Vecotor2 flyLeftForce_;
+    private global::Unity.Vecotor2 flyLeftForce_;
 
     /// <summary>Field number for the "fly_right_force" field.</summary>
     public const int FlyRightForceFieldNumber = 7;
-    private global::Cyrator.Config.Vecotor2 flyRightForce_;
+    private global::Unity.Vecotor2 flyRightForce_;
 
     /// <summary>Field number for the "quick_c_d" field.</summary>
     public const int QuickCDFieldNumber = 8;
@@ -252,7 +252,7 @@ namespace Cyrator.Config {
 
     /// <summary>Field number for the "scene_size" field.</summary>
     public const int SceneSizeFieldNumber = 9;
-    private global::Cyrator.Config.Vecotor2 sceneSize_;
+    private global::Unity.Vecotor2 sceneSize_;
 
     /// <summary>Field number for the "ball_num" field.</summary>
     public const int BallNumFieldNumber = 10;
@@ -284,15 +284,15 @@ namespace Cyrator.Config {
 
     /// <summary>Field number for the "gravity" field.</summary>
     public const int GravityFieldNumber = 17;
-    private global::Cyrator.Config.Vecotor2 gravity_;
+    private global::Unity.Vecotor2 gravity_;
 
     /// <summary>Field number for the "born_force" field.</summary>
     public const int BornForceFieldNumber = 18;
-    private global::Cyrator.Config.Rect bornForce_;
+    private global::Unity.Rect bornForce_;
 
     /// <summary>Field number for the "born_pos" field.</summary>
     public const int BornPosFieldNumber = 19;
-    private global::Cyrator.Config.Vecotor2 bornPos_;
+    private global::Unity.Vecotor2 bornPos_;
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public Settings() {
@@ -326,7 +326,7 @@ namespace Cyrator.Config {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::Cyrator.Config.ConfigReflection.Descriptor.MessageTypes[2]; }
+      get { return global::Unity.ConfigReflection.Descriptor.MessageTypes[2]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -340,7 +340,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 MoveLeftForce {
+    public global::Unity.Vecotor2 MoveLeftForce {
       get { return moveLeftForce_; }
       set {
         moveLeftForce_ = value;
@@ -348,7 +348,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 MoveRightForce {
+    public global::Unity.Vecotor2 MoveRightForce {
       get { return moveRightForce_; }
       set {
         moveRightForce_ = value;
@@ -356,7 +356,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 QuickLeftForce {
+    public global::Unity.Vecotor2 QuickLeftForce {
       get { return quickLeftForce_; }
       set {
         quickLeftForce_ = value;
@@ -364,7 +364,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 QuickRightforce {
+    public global::Unity.Vecotor2 QuickRightforce {
       get { return quickRightforce_; }
       set {
         quickRightforce_ = value;
@@ -372,7 +372,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 DownForce {
+    public global::Unity.Vecotor2 DownForce {
       get { return downForce_; }
       set {
         downForce_ = value;
@@ -380,7 +380,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 FlyLeftForce {
+    public global::Unity.Vecotor2 FlyLeftForce {
       get { return flyLeftForce_; }
       set {
         flyLeftForce_ = value;
@@ -388,7 +388,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 FlyRightForce {
+    public global::Unity.Vecotor2 FlyRightForce {
       get { return flyRightForce_; }
       set {
         flyRightForce_ = value;
@@ -404,7 +404,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 SceneSize {
+    public global::Unity.Vecotor2 SceneSize {
       get { return sceneSize_; }
       set {
         sceneSize_ = value;
@@ -468,7 +468,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 Gravity {
+    public global::Unity.Vecotor2 Gravity {
       get { return gravity_; }
       set {
         gravity_ = value;
@@ -476,7 +476,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Rect BornForce {
+    public global::Unity.Rect BornForce {
       get { return bornForce_; }
       set {
         bornForce_ = value;
@@ -484,7 +484,7 @@ namespace Cyrator.Config {
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public global::Cyrator.Config.Vecotor2 BornPos {
+    public global::Unity.Vecotor2 BornPos {
       get { return bornPos_; }
       set {
         bornPos_ = value;
@@ -706,43 +706,43 @@ namespace Cyrator.Config {
       }
       if (other.moveLeftForce_ != null) {
         if (moveLeftForce_ == null) {
-          moveLeftForce_ = new global::Cyrator.Config.Vecotor2();
+          moveLeftForce_ = new global::Unity.Vecotor2();
         }
         MoveLeftForce.MergeFrom(other.MoveLeftForce);
       }
       if (other.moveRightForce_ != null) {
         if (moveRightForce_ == null) {
-          moveRightForce_ = new global::Cyrator.Config.Vecotor2();
+          moveRightForce_ = new global::Unity.Vecotor2();
         }
         MoveRightForce.MergeFrom(other.MoveRightForce);
       }
       if (other.quickLeftForce_ != null) {
         if (quickLeftForce_ == null) {
-          quickLeftForce_ = new global::Cyrator.Config.Vecotor2();
+          quickLeftForce_ = new global::Unity.Vecotor2();
         }
         QuickLeftForce.MergeFrom(other.QuickLeftForce);
       }
       if (other.quickRightforce_ != null) {
         if (quickRightforce_ == null) {
-          quickRightforce_ = new global::Cyrator.Config.Vecotor2();
+          quickRightforce_ = new global::Unity.Vecotor2();
         }
         QuickRightforce.MergeFrom(other.QuickRightforce);
       }
       if (other.downForce_ != null) {
         if (downForce_ == null) {
-          downForce_ = new global::Cyrator.Config.Vecotor2();
+          downForce_ = new global::Unity.Vecotor2();
         }
         DownForce.MergeFrom(other.DownForce);
       }
       if (other.flyLeftForce_ != null) {
         if (flyLeftForce_ == null) {
-          flyLeftForce_ = new global::Cyrator.Config.Vecotor2();
+          flyLeftForce_ = new global::Unity.Vecotor2();
         }
         FlyLeftForce.MergeFrom(other.FlyLeftForce);
       }
       if (other.flyRightForce_ != null) {
         if (flyRightForce_ == null) {
-          flyRightForce_ = new global::Cyrator.Config.Vecotor2();
+          flyRightForce_ = new global::Unity.Vecotor2();
         }
         FlyRightForce.MergeFrom(other.FlyRightForce);
       }
@@ -751,7 +751,7 @@ namespace Cyrator.Config {
       }
       if (other.sceneSize_ != null) {
         if (sceneSize_ == null) {
-          sceneSize_ = new global::Cyrator.Config.Vecotor2();
+          sceneSize_ = new global::Unity.Vecotor2();
         }
         SceneSize.MergeFrom(other.SceneSize);
       }
@@ -778,19 +778,19 @@ namespace Cyrator.Config {
       }
       if (other.gravity_ != null) {
         if (gravity_ == null) {
-          gravity_ = new global::Cyrator.Config.Vecotor2();
+          gravity_ = new global::Unity.Vecotor2();
         }
         Gravity.MergeFrom(other.Gravity);
       }
       if (other.bornForce_ != null) {
         if (bornForce_ == null) {
-          bornForce_ = new global::Cyrator.Config.Rect();
+          bornForce_ = new global::Unity.Rect();
         }
         BornForce.MergeFrom(other.BornForce);
       }
       if (other.bornPos_ != null) {
         if (bornPos_ == null) {
-          bornPos_ = new global::Cyrator.Config.Vecotor2();
+          bornPos_ = new global::Unity.Vecotor2();
         }
         BornPos.MergeFrom(other.BornPos);
       }
@@ -806,49 +806,49 @@ namespace Cyrator.Config {
             break;
           case 10: {
             if (moveLeftForce_ == null) {
-              moveLeftForce_ = new global::Cyrator.Config.Vecotor2();
+              moveLeftForce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(moveLeftForce_);
             break;
           }
           case 18: {
             if (moveRightForce_ == null) {
-              moveRightForce_ = new global::Cyrator.Config.Vecotor2();
+              moveRightForce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(moveRightForce_);
             break;
           }
           case 26: {
             if (quickLeftForce_ == null) {
-              quickLeftForce_ = new global::Cyrator.Config.Vecotor2();
+              quickLeftForce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(quickLeftForce_);
             break;
           }
           case 34: {
             if (quickRightforce_ == null) {
-              quickRightforce_ = new global::Cyrator.Config.Vecotor2();
+              quickRightforce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(quickRightforce_);
             break;
           }
           case 42: {
             if (downForce_ == null) {
-              downForce_ = new global::Cyrator.Config.Vecotor2();
+              downForce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(downForce_);
             break;
           }
           case 50: {
             if (flyLeftForce_ == null) {
-              flyLeftForce_ = new global::Cyrator.Config.Vecotor2();
+              flyLeftForce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(flyLeftForce_);
             break;
           }
           case 58: {
             if (flyRightForce_ == null) {
-              flyRightForce_ = new global::Cyrator.Config.Vecotor2();
+              flyRightForce_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(flyRightForce_);
             break;
@@ -859,7 +859,7 @@ namespace Cyrator.Config {
           }
           case 74: {
             if (sceneSize_ == null) {
-              sceneSize_ = new global::Cyrator.Config.Vecotor2();
+              sceneSize_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(sceneSize_);
             break;
@@ -894,21 +894,21 @@ namespace Cyrator.Config {
           }
           case 138: {
             if (gravity_ == null) {
-              gravity_ = new global::Cyrator.Config.Vecotor2();
+              gravity_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(gravity_);
             break;
           }
           case 146: {
             if (bornForce_ == null) {
-              bornForce_ = new global::Cyrator.Config.Rect();
+              bornForce_ = new global::Unity.Rect();
             }
             input.ReadMessage(bornForce_);
             break;
           }
           case 154: {
             if (bornPos_ == null) {
-              bornPos_ = new global::Cyrator.Config.Vecotor2();
+              bornPos_ = new global::Unity.Vecotor2();
             }
             input.ReadMessage(bornPos_);
             break;

@@ -34,7 +34,7 @@ namespace Client.Area.Handler {
       // serialized data. The four type infos must follow message declaration order, and each
       // property-name array must match that message's fields.
       descriptor = pbr::FileDescriptor.FromGeneratedCode(descriptorData,
-          new pbr::FileDescriptor[] { global::Client.Area.Handler.SharedReflection.Descriptor, },
+          new pbr::FileDescriptor[] { global::SharedReflection.Descriptor, },
           new pbr::GeneratedClrTypeInfo(null, new pbr::GeneratedClrTypeInfo[] {
             new pbr::GeneratedClrTypeInfo(typeof(global::Client.Area.Handler.control), global::Client.Area.Handler.control.Parser, new[]{ "Control" }, null, null, null),
             new pbr::GeneratedClrTypeInfo(typeof(global::Client.Area.Handler.eat), global::Client.Area.Handler.eat.Parser, new[]{ "FoodId" }, null, null, null),

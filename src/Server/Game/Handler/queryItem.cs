@@ -52,11 +52,11 @@ namespace Server.Game.Handler {
     /// Tag 10 is (1 &lt;&lt; 3) | 2, length-delimited. Each ShopItem is written as its own tagged,
     /// length-prefixed entry.
     /// </summary>
-    private static readonly pb::FieldCodec<global::Server.Game.Handler.ShopItem> _repeated_item_codec
-        = pb::FieldCodec.ForMessage(10, global::Server.Game.Handler.ShopItem.Parser);
-    private readonly pbc::RepeatedField<global::Server.Game.Handler.ShopItem> item_ = new pbc::RepeatedField<global::Server.Game.Handler.ShopItem>();
+    private static readonly pb::FieldCodec<global::ShopItem> _repeated_item_codec
+        = pb::FieldCodec.ForMessage(10, global::ShopItem.Parser);
+    private readonly pbc::RepeatedField<global::ShopItem> item_ = new pbc::RepeatedField<global::ShopItem>();
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public pbc::RepeatedField<global::Server.Game.Handler.ShopItem> Item {
+    public pbc::RepeatedField<global::ShopItem> Item {
       // There is no setter. The list is created once and is never null, so callers change its
       // contents instead of replacing it.
       get { return item_; }

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using proto.game;
 using UnityEngine;
 
 namespace Assets.Script.battle.common {

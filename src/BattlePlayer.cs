@@ -10,7 +10,7 @@ using System.Linq;
 /// Client-side view of one arena player: applies masked server updates to the cached userInfo and
 /// drives avatar, head-up UI, sounds and death/revival.
 /// </summary>
-public class GamePlayer : GameItem
+public class BattlePlayer : GameItem
 {
 	public string userName  = string.Empty;
 	public PRO_UserInfo userInfo;

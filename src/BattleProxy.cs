@@ -1,0 +1,28 @@
+using Pomelo.DotNetClient;
+
+/// <summary>
+/// 匹配请求。匹配成功由服务器推送 onMatch / onStart。
+/// </summary>
+public class BattleProxy
+{
+    public static readonly BattleProxy inst = new BattleProxy();
+
+    public void Match()
+    {
+        Send(Route.MATCH);
+    }
+
+    public void CanCelMatch()
+    {
+        Send(Route.CANCEL_MATCH);
+    }
+
+    void Send(string route)
+    {
+        Service.inst.request(route, null, m =>
+        {
+            if (m.errcode != (uint)ERROR_CODE.Success)
+                CustomLogger.LogError(route + " 失败: " + (ERROR_CODE)m.errcode);
+        });
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>Marks a pooled object that carries a DragonBones armature.</summary>
+public class DBAnimaOpt : MonoBehaviour
+{
+}

@@ -1,0 +1,5 @@
+/// <summary>Life state of a scene item.</summary>
+public enum ItemState
+{
+    None,
+}
