@@ -24,6 +24,8 @@ public class BattleIndex : MonoBehaviour
         Global.inst.CurrentSceneName = Global.SCENE_BATTLE;
         GameStart.inst.HideLobby();
         map = AssetManager.CreateObject(MAP_PATH);
+        // The map's size is known before the pool enables it again for BattleMap.
+        GameData.inst.settings = map.GetComponent<cyrator.GameSettings>();
         SimpleObjectPool.Instance.HandleObject(MAP_PATH, map);
         SimpleObjectPool.Instance.RecycleObject(map);
         gameObject.AddComponent<BattleMap>();

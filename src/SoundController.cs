@@ -48,7 +48,9 @@ public class SoundController : MonoBehaviour
         {
             if (!bgSource)
             {
-                bgSource = gameObject.AddComponent<AudioSource>();
+                GameObject bg = new GameObject("BgSound");
+                bg.transform.SetParent(transform);
+                bgSource = bg.AddComponent<AudioSource>();
             }
             Play(bgSource, name, true);
         }

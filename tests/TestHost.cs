@@ -10,6 +10,7 @@ static class TestHost
 
     public static void Scene()
     {
+        GameManager.inst.Clear();
         Host.Reset();
         new GameObject("Main Camera").AddComponent<Camera>();
         foreach (string root in Roots)

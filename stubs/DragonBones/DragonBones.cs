@@ -127,7 +127,7 @@ namespace DragonBones
             this.playTimes = playTimes < 0 ? 1 : playTimes;
             time = 0;
             Host.OnFrame -= Step;
-            if (playTimes > 0) Host.OnFrame += Step;
+            if (this.playTimes > 0) Host.OnFrame += Step;
         }
 
         public void FadeIn(string animationName, float fadeInTime = -1f, int playTimes = -1) { Play(animationName, playTimes); }

@@ -28,6 +28,7 @@ namespace GameServer
         public PRO_LoginUser user;
         public List<string> takenNames = new List<string>();
         public uint matchLeftTime;
+        public readonly List<string> received = new List<string>();   // routes asked, in order
         int interval = 50;
         readonly List<(int frame, string route, byte[] body)> pushes = new List<(int, string, byte[])>();
         readonly List<TcpClient> clients = new List<TcpClient>();
@@ -101,6 +102,7 @@ namespace GameServer
                 Message m;
                 while ((m = Package.Read(s, out _)) != null)
                 {
+                    lock (received) received.Add(m.route);
                     Message r = new Message { route = m.route, id = m.id, body = new byte[0] };
                     switch (m.route)
                     {

@@ -107,8 +107,19 @@ namespace UnityEngine
     public sealed class Animation : Behaviour
     {
         public WrapMode wrapMode;
+        // The clip's data, given by the view since the art is missing: its length in seconds and the
+        // animation event its last frame sends (a method name called on the object's scripts).
+        public float length = 1;
+        public string endEvent;
+        float played;
         public bool isPlaying { get; private set; }
-        public bool Play() { isPlaying = true; return true; }
-        public void Stop() { isPlaying = false; }
+        public bool Play() { isPlaying = true; played = 0; Host.OnFrame -= Step; Host.OnFrame += Step; return true; }
+        public void Stop() { isPlaying = false; Host.OnFrame -= Step; }
+        void Step(float dt)
+        {
+            if (destroyed || (played += dt) < length) return;
+            Stop();
+            if (endEvent != null) foreach (var c in gameObject.components.ToArray()) Host.Call(c, endEvent);
+        }
     }
 }
