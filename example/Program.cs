@@ -93,7 +93,7 @@ static class Program
                 p.userInfo.Update.Score, p.rank, p.enabled ? "alive" : "dead"));
         }
         foreach (Transform child in GameObject.Find("GameLayer").transform)
-            if (child.gameObject.activeSelf && child.name != "container")
+            if (child.gameObject.activeSelf && child.name != "container" && child.name != "SceneItems" && !child.GetComponent<BgControl>())
                 Console.WriteLine(string.Format("  item {0} at ({1:0.0}, {2:0.0})", child.name, child.localPosition.x, child.localPosition.y));
         foreach (string root in new[] { "WindowLayer", "PromptLayer" })
             foreach (Transform child in GameObject.Find(root).transform)

@@ -4,7 +4,8 @@
 // Settings: Resources/settings.json (host, port, shared with the client) and user.json (the logged-in user,
 // the names already taken, the match reply's left time).
 // Session file lines: "# comment", "interval <ms>" (one frame, default 50), "<frame> <route> <json>" and
-// "<frame> mark <label>" (ignored here); frame 0 is when the login reply is sent.
+// "<frame> mark|click <...>" (the example's, ignored here); frame 0 is when the login reply is sent.
+// A player update without a mask gets the bits of the fields it gives.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -60,8 +61,32 @@ namespace GameServer
                 if (line == "" || line.StartsWith("#")) continue;
                 string[] p = line.Split(' ', 3);
                 if (p[0] == "interval") interval = int.Parse(p[1]);
-                else if (p[1] != "mark")
-                    pushes.Add((int.Parse(p[0]), p[1], JsonParser.Default.Parse(p[2], PushTypes[p[1]]).ToByteArray()));
+                else if (PushTypes.ContainsKey(p[1]))
+                {
+                    IMessage push = JsonParser.Default.Parse(p[2], PushTypes[p[1]]);
+                    FillMasks(push, JsonDocument.Parse(p[2]).RootElement);
+                    pushes.Add((int.Parse(p[0]), p[1], push.ToByteArray()));
+                }
+            }
+        }
+
+        // A player update written without a mask gets the UserUpdateMask bits of the fields it gives.
+        static void FillMasks(IMessage msg, JsonElement json)
+        {
+            if (msg is PRO_UserUpdate update && update.Mask == 0)
+                foreach (JsonProperty field in json.EnumerateObject())
+                    if (Enum.TryParse(field.Name, true, out UserUpdateMask bit)) update.Mask |= (uint)bit;
+            foreach (FieldDescriptor field in msg.Descriptor.Fields.InFieldNumberOrder())
+            {
+                JsonElement value;
+                if (field.FieldType != FieldType.Message || field.IsMap || !json.TryGetProperty(field.JsonName, out value)) continue;
+                object got = field.Accessor.GetValue(msg);
+                if (!field.IsRepeated) FillMasks((IMessage)got, value);
+                else
+                {
+                    int i = 0;
+                    foreach (JsonElement item in value.EnumerateArray()) FillMasks((IMessage)((System.Collections.IList)got)[i++], item);
+                }
             }
         }
 

@@ -68,7 +68,7 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) { Console.WriteLine(message); }
+        public static void Log(object message) { Console.Error.WriteLine(message); }
         public static void LogError(object message) { Console.Error.WriteLine(message); }
     }
 
