@@ -18,10 +18,7 @@ namespace Pomelo.DotNetClient
         public const string ON_FRAME = "onFrame";
         public const string ON_START = "onStart";
         public const string QUERY_ALL = "queryAll";
-        public const string ON_MATCH = "onMatch";
-        public const string ON_KICK = "onKick";
         public const string ON_GAME_OVER = "onGameOver";
         public const string ON_LEAVE = "onLeave";
-        public const string ON_UPDATE_ITEM = "onUpdateItem";
     }
 }

@@ -58,15 +58,33 @@ public class ConnectionTests
     [Fact]
     public void PushReachesTheHandlerOfItsRoute()
     {
-        GameServer.Server server = Connect("interval 10", "0 onLeave {\"uid\":7}", "3 mark kicked", "3 onKick {\"reason\":\"again\"}");
+        GameServer.Server server = Connect("interval 10", "2 onLeave {\"uid\":7}");
         uint left = 0;
-        string reason = null;
         Service.inst.on(Route.ON_LEAVE, m => left = Server.onLeave.Parser.ParseFrom(m.body).Uid);
-        Service.inst.on(Route.ON_KICK, m => reason = Server.onKick.Parser.ParseFrom(m.body).Reason);
         Service.inst.request(Route.LOGIN, null, null);
-        StepUntil(() => reason != null);
+        StepUntil(() => left != 0);
         server.Stop();
         Assert.Equal(7u, left);
-        Assert.Equal("again", reason);
+    }
+
+    [Fact]
+    public void LoginThroughTheGateFillsTheContextUser()
+    {
+        TestHost.Scene();
+        GameData.inst.CtxUser = null;
+        GameServer.Server server = new GameServer.Server(null) { port = 0 };
+        Service.inst.port = server.Start();
+        new GameObject("GameStart").AddComponent<GameStart>();
+        TestHost.StepUntil(() => GameData.inst.CtxUser != null);
+        Host.Step(0.05f);
+        server.Stop();
+        Entity.ContextUser user = GameData.inst.CtxUser;
+        Assert.Equal(new[] { Route.QUERY_ENTRY, Route.LOGIN }, server.received);
+        Assert.Equal("10001 Player 1", user.UserId + " " + user.UserName + " " + user.HeadId);
+        Assert.Equal(2010001u, Assert.Single(user.CurrentUsingAvatars).Item.Id);
+        Assert.Equal(1000u, Extension.EntityOperation.GoldQty(user));
+        Assert.Equal(100u, Extension.EntityOperation.DiamondQty(user));
+        Assert.Equal("Player", GameObject.Find("UserName").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Empty(Host.Errors);
     }
 }

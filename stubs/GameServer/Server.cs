@@ -38,9 +38,8 @@ namespace GameServer
         static readonly Dictionary<string, MessageDescriptor> PushTypes = new Dictionary<string, MessageDescriptor>
         {
             [Route.ON_FRAME] = S.onFrame.Descriptor, [Route.ON_START] = S.onStart.Descriptor,
-            [Route.QUERY_ALL] = S.queryAll.Descriptor, [Route.ON_MATCH] = S.onMatch.Descriptor,
-            [Route.ON_KICK] = S.onKick.Descriptor, [Route.ON_GAME_OVER] = S.onGameOver.Descriptor,
-            [Route.ON_LEAVE] = S.onLeave.Descriptor, [Route.ON_UPDATE_ITEM] = S.onUpdateItem.Descriptor,
+            [Route.QUERY_ALL] = S.queryAll.Descriptor, [Route.ON_GAME_OVER] = S.onGameOver.Descriptor,
+            [Route.ON_LEAVE] = S.onLeave.Descriptor,
         };
 
         public Server(string sessionFile)
