@@ -41,6 +41,7 @@ public class BattleIndex : MonoBehaviour
     {
         Service.inst.request(Route.LEAVE_ROOM, null, msg => { });
         GameManager.inst.Clear();
+        WindowManager.instance.CloseAll();
         foreach (Transform child in GameObject.Find("GameLayer").transform)
         {
             Destroy(child.gameObject);

@@ -43,6 +43,17 @@ public class WindowManager
         return win;
     }
 
+    public void CloseAll()
+    {
+        foreach (BaseWindow win in new List<BaseWindow>(opened.Values))
+        {
+            if (win)
+            {
+                win.Close();
+            }
+        }
+    }
+
     public void Forget(BaseWindow win)
     {
         BaseWindow cur;

@@ -1,47 +1,14 @@
-using System.IO;
 using System.Threading;
-using Server;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
+using static TestHost;
 
 // HUD, map, camera, joystick and result windows as the game starts them: GameStart logs in to the server
 // stand-in, whose session pushes onStart (battle, map, HUD); later frames go to GameManager.OnFrame.
 public class HudTests
 {
-    const uint Me = 10001;   // the server stand-in's user (stubs/GameServer/user.json)
-    static GameServer.Server server;
-
-    static string User(uint uid, uint team = 0, int x = 0, int score = 0)
-    {
-        return "{\"uid\":" + uid + ",\"userName\":\"P" + uid + "\",\"team\":" + team + ",\"avatars\":{\"1\":2010001},\"update\":{\"score\":"
-            + score + ",\"pos\":{\"x\":" + x + ",\"y\":500}}}";
-    }
-
-    static string Start(params string[] users) { return "0 onStart {\"all\":{\"userList\":[" + string.Join(",", users) + "]}}"; }
-
-    static BattleUI Battle(params string[] session)
-    {
-        if (server != null) server.Stop();
-        GameManager.inst.Clear();
-        GameData.inst.CtxUser = null;
-        TestHost.Scene();
-        string file = Path.GetTempFileName();
-        File.WriteAllLines(file, session);
-        server = new GameServer.Server(file) { port = 0 };
-        File.Delete(file);
-        Service.inst.port = server.Start();
-        new GameObject("GameStart").AddComponent<GameStart>();
-        TestHost.StepUntil(() => GameData.inst.me != null);
-        return BattleUI.inst;
-    }
-
-    static void Frame(uint index, string body) { GameManager.inst.OnFrame(onFrame.Parser.ParseJson("{\"index\":" + index + "," + body + "}")); }
-    static string Update(uint uid, string update) { return "\"update\":[{\"uid\":" + uid + ",\"update\":{" + update + "}}]"; }
-    // killer kills uid, whose state turns dead
-    static string Kill(uint killer, uint uid) { return "\"kill\":[{\"killer\":{\"id\":" + killer + "},\"death\":{\"id\":" + uid + "}}]," + Update(uid, "\"mask\":256,\"state\":2"); }
-    static void Run(float seconds) { for (float t = 0; t < seconds; t += 0.1f) { Thread.Sleep(2); Host.Step(0.1f); } }
     static string T(Transform t, string path) { return t.Find(path).GetComponent<Text>().text; }
     static void Click(Component c) { c.GetComponent<Button>().onClick.Invoke(); }
     static float Alpha(Transform t, string path) { return t.Find(path).GetComponent<Image>().color.a; }

@@ -24,6 +24,7 @@ public class LobbyTests : System.IDisposable
     public void Dispose() { Service.inst.Disconnect(); server.Stop(); }
 
     T Get<T>(string path) { return lobby.Find(path).GetComponent<T>(); }
+    void Click(string path) { Get<Button>(path).onClick.Invoke(); }
     string Tip { get { return Get<Text>("FloatTips/Text").text; } }
     static string Icon(Component c) { return c.GetComponentsInChildren<Image>()[0].sprite.name; }
 
@@ -40,7 +41,7 @@ public class LobbyTests : System.IDisposable
     {
         Lobby(false);
         var w = Get<GameRenameWindow>("GameRenameWindow");
-        w.Show();
+        Click("Head");
         Assert.Equal("10001", w.playerId.text);
         w.input.TypeText("ab_c!defghijklm中n1");
         Assert.Equal("abcdefghijklmn", w.input.text);
@@ -48,21 +49,21 @@ public class LobbyTests : System.IDisposable
         w.input.TypeText("中文中文中文中a");
         Assert.Equal("中文中文中文中", w.input.text);
         w.input.text = "";
-        w.SureRename();
+        Click("GameRenameWindow/SureBtn");
         Assert.Equal("名字不能为空！", Tip);
         w.input.TypeText("admin");
-        w.SureRename();
+        Click("GameRenameWindow/SureBtn");
         Assert.Equal("名字中含有非法字符！", Tip);
         w.input.text = "";
         w.input.TypeText("Taken");
-        w.SureRename();
+        Click("GameRenameWindow/SureBtn");
         Answered();
         Assert.True(w.gameObject.activeSelf);
         Assert.Equal("名字中含有非法字符！", Tip);
         Assert.Equal("PlayerPlayer", GameData.inst.CtxUser.UserName + Get<Text>("UserName").text);
         w.input.text = "";
         w.input.TypeText("Hero");
-        w.SureRename();
+        Click("GameRenameWindow/SureBtn");
         TestHost.StepUntil(() => !w.gameObject.activeSelf);
         Assert.Equal("改名成功！", Tip);
         Assert.Equal("HeroHero", GameData.inst.CtxUser.UserName + Get<Text>("UserName").text);
@@ -74,8 +75,8 @@ public class LobbyTests : System.IDisposable
     {
         Lobby(false);
         var rename = Get<GameRenameWindow>("GameRenameWindow");
-        rename.Show();
-        rename.ClickTeamHeadBtnHandler();
+        Click("Head");
+        Click("GameRenameWindow/TeamHead");
         Transform list = Get<MyHeadWindow>("MyHeadWindow").scroll.content;
         Assert.Equal(6, list.childCount);
         Assert.Equal("touxiang3", Icon(list.GetChild(2)));
@@ -109,7 +110,7 @@ public class LobbyTests : System.IDisposable
         Assert.Equal(1, tip.container.childCount);
         Host.Step(1.1f);
         Assert.Equal("00:01", tip.timeLab.text);
-        tip.ClickCloseButton();
+        Click("MatchTipWindow/CloseBtn");
         Host.Step(2f);
         Assert.False(tip.gameObject.activeSelf);
         Assert.Equal("00:01", tip.timeLab.text);

@@ -10,9 +10,16 @@ namespace UnityEngine.Events
     public class UnityEvent
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
+        // The calls a view sets (Unity's persistent listeners): a method name sent to the target's scripts.
+        internal readonly List<(GameObject target, string method)> persistent = new List<(GameObject, string)>();
         public void AddListener(UnityAction call) { calls.Add(call); }
         public void RemoveListener(UnityAction call) { calls.Remove(call); }
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
+        public void Invoke()
+        {
+            foreach (var (target, method) in persistent.ToArray())
+                if (target) foreach (var c in target.components.ToArray()) Host.Call(c, method);
+            foreach (var c in calls.ToArray()) c();
+        }
     }
 
     public class UnityEvent<T0>

@@ -95,6 +95,7 @@ namespace UnityEngine
         {
             if (c.destroyed || !c.gameObject.inScene) return;
             if (!c.awoken && c.gameObject.activeInHierarchy) { c.awoken = true; Call(c, "Awake"); }
+            if (c is ParticleSystem p) p.Activate(c.gameObject.activeInHierarchy);
             if (c is Behaviour b && b.Live != b.onEnabled) { b.onEnabled = !b.onEnabled; Call(b, b.onEnabled ? "OnEnable" : "OnDisable"); }
         }
 

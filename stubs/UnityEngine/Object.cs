@@ -69,8 +69,9 @@ namespace UnityEngine
             return d;
         }
 
-        // Values, strings, objects (remapped into the clone) and lists/arrays of them are copied;
-        // other references (events, dictionaries, delegates) keep the clone's own initial value.
+        // Values, strings, objects (remapped into the clone) and lists/arrays of them are copied, and an
+        // event's persistent calls; other references (listeners, dictionaries, delegates) keep the
+        // clone's own initial value.
         static void CopyFields(Component s, Component d, Dictionary<object, object> map)
         {
             Func<object, object> remap = v => v is Object o && map.TryGetValue(o, out var m) ? m : v;
@@ -91,6 +92,8 @@ namespace UnityEngine
                         f.SetValue(d, n);
                     }
                     else if (v == null || v is string || v is Object || f.FieldType.IsValueType) f.SetValue(d, remap(v));
+                    else if (v is Events.UnityEvent e)
+                        foreach (var (target, method) in e.persistent) ((Events.UnityEvent)f.GetValue(d)).persistent.Add(((GameObject)remap(target), method));
                 }
         }
     }

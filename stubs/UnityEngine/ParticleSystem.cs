@@ -14,7 +14,7 @@ namespace UnityEngine
         public ParticleSystemSimulationSpace simulationSpace;
         public Transform customSimulationSpace;
         Particle[] alive = new Particle[0];
-        bool playing;
+        bool playing, active;
         float playedAt;
 
         public struct Particle { public Vector3 velocity; }
@@ -33,6 +33,8 @@ namespace UnityEngine
         public MainModule main { get { return new MainModule(this); } }
         public bool isPlaying { get { return playing && (loop || Time.time - playedAt < duration); } }
 
+        // As in Unity with play on awake (the default), it plays each time its object becomes active.
+        internal void Activate(bool now) { if (now && !active) { playing = true; playedAt = Time.time; } active = now; }
         public void Play() { foreach (var s in Tree()) { s.playing = true; s.playedAt = Time.time; } }
         public void Stop() { Stop(true, ParticleSystemStopBehavior.StopEmitting); }
         public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior)

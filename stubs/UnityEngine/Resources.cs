@@ -2,7 +2,8 @@
 // AppContext.BaseDirectory/Resources/<path>.txt, one line a node:
 //   <path>[ -] [: <Component> [field=value ...] [; <Component> ...]]      (# starts a comment line)
 // Values: @Root/Node (node of this view), $path (another resource), "text", bare token, number, bool, enum name,
-// (x,y[,z]) / (r,g,b[,a]), [a,b,...]. Load<Sprite>/<AudioClip> give a placeholder when a file <path>.* exists.
+// (x,y[,z]) / (r,g,b[,a]), [a,b,...]; a button's onClick=@Root/Node:Method sends Method to that node's scripts
+// (a persistent listener). Load<Sprite>/<AudioClip> give a placeholder when a file <path>.* exists.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -85,6 +86,11 @@ namespace UnityEngine
         {
             switch (v[0])
             {
+                case '@' when t == typeof(Events.UnityEvent):
+                    var ev = new Events.UnityEvent();
+                    int at = v.IndexOf(':');
+                    ev.persistent.Add((nodes[v.Substring(1, at - 1)], v.Substring(at + 1)));
+                    return ev;
                 case '@':
                     var g = nodes[v.Substring(1)];
                     return t.IsAssignableFrom(typeof(GameObject)) ? g : (object)g.GetComponent(t);
