@@ -69,7 +69,7 @@ public class GameManager
     public void UpdateRevive(bool show, uint frameIndex)
     {
         BattleUI ui = BattleUI.inst;
-        string killer;
+        string killer = null;
         if (!ui || (show && !myKillers.TryGetValue(frameIndex, out killer)))
         {
             return;
@@ -77,7 +77,7 @@ public class GameManager
         ui.reviveUI.UpdateVisible(show);
         if (show)
         {
-            ui.reviveUI.UpdateKillerName(myKillers[frameIndex]);
+            ui.reviveUI.UpdateKillerName(killer);
         }
     }
 
