@@ -28,8 +28,8 @@ static class Program
             else if (p.Length == 3 && p[1] == "mark") marks[int.Parse(p[0])] = p[2];
             else if (p.Length == 3 && p[1] == "click") clicks[int.Parse(p[0])] = p[2];
         }
-        GameServer.Server server = new GameServer.Server(session);
-        server.Start();
+        GameServer.Server server = new GameServer.Server(session) { port = 0 };
+        Service.inst.port = server.Start();
 
         Screen.width = 1280;
         Screen.height = 720;

@@ -1,7 +1,7 @@
 using Pomelo.DotNetClient;
 
 /// <summary>
-/// 匹配请求。匹配成功由服务器推送 onMatch / onStart。
+/// 匹配与取消匹配的请求，失败时记下错误码。
 /// </summary>
 public class BattleProxy
 {

@@ -13,8 +13,6 @@ public class BattleUI : MonoBehaviour
     public BattleReviveUI reviveUI;
     public BattleKillTipUI killTipUI;
     public BattleTeamScoreUI teamScoreUI;
-    public BattleMiniMapUI miniMapUI;
-    public JoystickToControl joystick;
     public Text killNum;
     public Text deathNum;
     public Text level;

@@ -1,21 +1,20 @@
+using Client.Area.Handler;
+using Pomelo.DotNetClient;
 using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
 /// The local player's control buttons, one per ControlType (Left to QuickRight). The current control
 /// lights its buttons. The third skill's level opens the down button at 1 and the quick buttons at
-/// 2; a quick control puts both quick buttons into cooldown, 30% shorter from level 3 (CutCD).
+/// 2 (CutCD at 3). A new control from the joystick plays on the local player and goes to the server.
 /// </summary>
 public class Controller : MonoBehaviour
 {
     public static Controller inst;
     public Image[] btns;
-    public float quickCD = 3f;
     ControlBtnType[] states;
     public bool CutCD;
-    float cd;
     uint ctrl;
-    const uint QUICK = (1 << (int)ControlType.QuickLeft) | (1 << (int)ControlType.QuickRight);
 
     void Awake()
     {
@@ -47,7 +46,6 @@ public class Controller : MonoBehaviour
         }
     }
 
-    /// <summary>Opening keeps a running cooldown; closing drops it.</summary>
     public bool IsShowQuick
     {
         get { return states[(int)ControlType.QuickLeft] != ControlBtnType.NOT_OPEN; }
@@ -69,25 +67,23 @@ public class Controller : MonoBehaviour
         CutCD = lvl >= 3;
     }
 
+    /// <summary>A control that differs from the held one plays on the local player and is sent.</summary>
+    public void SetControl(uint ctrl)
+    {
+        BattlePlayer me = GameData.inst.me;
+        if (me == null || ctrl == this.ctrl)
+        {
+            return;
+        }
+        me.Play(ctrl);
+        Service.inst.request(Route.CONTROL, new control { Control = ctrl }, null);
+    }
+
     /// <summary>ctrl holds bit n for ControlType n.</summary>
     public void SwichControl(uint ctrl)
     {
-        bool quickStart = (ctrl & QUICK) != 0 && (this.ctrl & QUICK) == 0;
         this.ctrl = ctrl;
-        if (quickStart && states[(int)ControlType.QuickLeft] == ControlBtnType.OPEN)
-        {
-            cd = CutCD ? quickCD * 0.7f : quickCD;
-            SetQuick(ControlBtnType.CD);
-        }
         Show();
-    }
-
-    void Update()
-    {
-        if (states[(int)ControlType.QuickLeft] == ControlBtnType.CD && (cd -= Time.deltaTime) <= 0)
-        {
-            SetQuick(ControlBtnType.OPEN);
-        }
     }
 
     void SetQuick(ControlBtnType state)
@@ -96,14 +92,14 @@ public class Controller : MonoBehaviour
         Show();
     }
 
-    /// <summary>Closed buttons are hidden; a pressed one is opaque, an idle one half, a cooling one faint.</summary>
+    /// <summary>Closed buttons are hidden; a pressed one is opaque, an idle one half.</summary>
     void Show()
     {
         for (int i = 0; i < btns.Length; ++i)
         {
             btns[i].gameObject.SetActive(states[i] != ControlBtnType.NOT_OPEN);
             Color c = btns[i].color;
-            c.a = states[i] == ControlBtnType.CD ? 0.2f : ((ctrl >> i) & 1) != 0 ? 1f : 0.5f;
+            c.a = ((ctrl >> i) & 1) != 0 ? 1f : 0.5f;
             btns[i].color = c;
         }
     }

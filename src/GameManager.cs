@@ -63,21 +63,21 @@ public class GameManager
     }
 
     /// <summary>
-    /// Shows the local player's revive panel when the local player was killed in that frame, with
-    /// the killer's name; hides it otherwise when show is false.
+    /// Shows the local player's revive panel with the name of the killer of that frame (empty when no
+    /// kill of the frame names one), or hides it when show is false.
     /// </summary>
     public void UpdateRevive(bool show, uint frameIndex)
     {
         BattleUI ui = BattleUI.inst;
-        string killer = null;
-        if (!ui || (show && !myKillers.TryGetValue(frameIndex, out killer)))
+        if (!ui)
         {
             return;
         }
         ui.reviveUI.UpdateVisible(show);
+        string killer;
         if (show)
         {
-            ui.reviveUI.UpdateKillerName(killer);
+            ui.reviveUI.UpdateKillerName(myKillers.TryGetValue(frameIndex, out killer) ? killer : string.Empty);
         }
     }
 

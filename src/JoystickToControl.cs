@@ -106,6 +106,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
             c.a = 1f ;
             _arrowRight.color = c ;
             if( Controller.inst ) {
+                Controller.inst.SetControl((uint)Pb.ControlFlag.Right);
 			}
         }
         else if (_x < 0)
@@ -118,6 +119,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
             c.a = 0.5f;
             _arrowRight.color = c;
             if( Controller.inst ) {
+                Controller.inst.SetControl((uint)Pb.ControlFlag.Left);
 			}
         }else{
             Color c = _arrowLeft.color;
@@ -128,6 +130,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
             c.a = 0.5f;
             _arrowRight.color = c;
             if( Controller.inst ) {
+                Controller.inst.SetControl(0);
 			}
         }
     }

@@ -14,6 +14,7 @@ namespace Pomelo.DotNetClient
         public const string CHANGE_HEAD_ICON = "game.handler.changeHeadIcon";
         public const string RELIVE = "area.handler.relive";
         public const string SELECT_SKILL = "area.handler.selectSkill";
+        public const string CONTROL = "area.handler.control";
 
         public const string ON_FRAME = "onFrame";
         public const string ON_START = "onStart";

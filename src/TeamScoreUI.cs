@@ -9,7 +9,6 @@ public class TeamScoreUI : MonoBehaviour
 {
     public Text rankText;
     public Text scoreText;
-    public uint team;
     uint rank;
     uint score;
 
@@ -27,7 +26,6 @@ public class TeamScoreUI : MonoBehaviour
 
     public void UpdateTeam(uint team)
     {
-        this.team = team;
         rankText.color = scoreText.color = GameDictionary.GetNoticeColorByTeam(team);
     }
 }

@@ -142,17 +142,15 @@ public class BattleTests
 
         Battle(Start(User(Me, 1, 0, 10), User(2, 2, 0, 20), User(3, 1)));
         Assert.Equal("2:1/1 10001:2/1 3:3/2", string.Join(" ", GameManager.inst.SortScoreRank().Select(p => p.uid + ":" + p.rank + "/" + p.teamRank)));
-        // a is the leader the sort compares first (a wrapping uint difference ranks a first on kills and
-        // changeFrame and last on deaths, whichever is better)
-        uint a = GameManager.inst.players.Keys.First(k => k != 3), b = a == Me ? 2 : Me;
-        Frame(1, Update(a, "\"mask\":80,\"score\":20,\"kills\":1"));
-        Frame(1, Update(b, "\"mask\":80,\"score\":20,\"kills\":2"));
-        Assert.Equal(b + " " + a + " 3", Order());   // more kills
-        Frame(2, Update(a, "\"mask\":192,\"kills\":2,\"deads\":1"));
-        Frame(2, Update(b, "\"mask\":128,\"deads\":2"));
-        Assert.Equal(a + " " + b + " 3", Order());   // fewer deaths
-        Frame(3, Update(b, "\"mask\":144,\"score\":20,\"deads\":1"));
-        Assert.Equal(b + " " + a + " 3", Order());   // the later change
+        // at the same score in the team room: more kills, then fewer deaths, then the later change ranks first
+        Frame(1, Update(Me, "\"mask\":80,\"score\":20,\"kills\":1"));
+        Frame(1, Update(2, "\"mask\":80,\"score\":20,\"kills\":2"));
+        Assert.Equal("2 10001 3", Order());   // more kills
+        Frame(2, Update(Me, "\"mask\":192,\"kills\":2,\"deads\":1"));
+        Frame(2, Update(2, "\"mask\":128,\"deads\":2"));
+        Assert.Equal("10001 2 3", Order());   // fewer deaths
+        Frame(3, Update(2, "\"mask\":144,\"score\":20,\"deads\":1"));
+        Assert.Equal("2 10001 3", Order());   // the later change
         Assert.Empty(Host.Errors);
     }
 }

@@ -56,15 +56,14 @@ public class ConnectionTests
     }
 
     [Fact]
-    public void PushReachesTheHandlerOfItsRoute()
+    public void LeavePushRemovesThatPlayerFromTheBattle()
     {
-        GameServer.Server server = Connect("interval 10", "2 onLeave {\"uid\":7}");
-        uint left = 0;
-        Service.inst.on(Route.ON_LEAVE, m => left = Server.onLeave.Parser.ParseFrom(m.body).Uid);
-        Service.inst.request(Route.LOGIN, null, null);
-        StepUntil(() => left != 0);
-        server.Stop();
-        Assert.Equal(7u, left);
+        TestHost.Battle(TestHost.Start(TestHost.User(TestHost.Me), TestHost.User(7)), "interval 10", "5 onLeave {\"uid\":7}");
+        GameObject view = GameManager.inst.GetPlayer(7).GameObject;
+        TestHost.StepUntil(() => !GameManager.inst.players.ContainsKey(7));
+        Host.Step(0.05f);
+        Assert.False(view);
+        Assert.Equal(new[] { TestHost.Me }, GameManager.inst.players.Keys);
     }
 
     [Fact]
@@ -79,7 +78,7 @@ public class ConnectionTests
         Host.Step(0.05f);
         server.Stop();
         Entity.ContextUser user = GameData.inst.CtxUser;
-        Assert.Equal(new[] { Route.QUERY_ENTRY, Route.LOGIN }, server.received);
+        Assert.Equal(new[] { Route.QUERY_ENTRY, Route.LOGIN }, server.received.ConvertAll(m => m.route));
         Assert.Equal("10001 Player 1", user.UserId + " " + user.UserName + " " + user.HeadId);
         Assert.Equal(2010001u, Assert.Single(user.CurrentUsingAvatars).Item.Id);
         Assert.Equal(1000u, Extension.EntityOperation.GoldQty(user));

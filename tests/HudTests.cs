@@ -42,16 +42,17 @@ public class HudTests
         Assert.True(ui.teamScoreUI.gameObject.activeSelf);
         var s = ui.teamScoreUI.transform.Find("score");
         string shown = "";
-        foreach (Transform slot in s) shown += T(slot, "rank") + ":" + slot.GetComponent<TeamScoreUI>().team + "=" + T(slot, "num") + " ";
-        Assert.Equal("1:2=20 2:1=10 3:3=30 ", shown);
+        foreach (Transform slot in s) shown += T(slot, "rank") + "=" + T(slot, "num") + " ";
+        Assert.Equal("1=20 2=10 3=30 ", shown);
         Assert.Equal(GameDictionary.GetNoticeColorByTeam(2), s.Find("slot0/num").GetComponent<Text>().color);
+        Assert.Equal(GameDictionary.GetNoticeColorByTeam(1), s.Find("slot1/rank").GetComponent<Text>().color);
         Assert.False(Battle(Start(User(Me))).teamScoreUI.gameObject.activeSelf);
     }
 
     [Fact]
     public void MiniMapMarksPlayersScaledAndClampedAndHidesTheDead()
     {
-        var m = Battle(Start(User(Me, 0, 1000), User(2, 0, -9000))).miniMapUI.transform;
+        var m = Battle(Start(User(Me, 0, 1000), User(2, 0, -9000))).transform.Find("MiniMap");
         Host.Step(0.1f);
         // 240 x (140 - 40) over the 97 x 37 scene: (10, 5) -> (24, 13); (-90, 5) is clamped to -120
         Assert.Equal(new Vector3(24, 13), m.Find("P10001").localPosition);
@@ -84,6 +85,10 @@ public class HudTests
     public void RevivePanelTellsTheKillerAndRevivesByButtonOrTimerUntilGameOver()
     {
         var r = Battle(Start(User(Me), User(2))).reviveUI;
+        Frame(1, Update(Me, "\"mask\":256,\"state\":2"));   // no kill names the killer
+        Assert.Equal("你被<color=#FA9900></color>击落了", r.killer.text);
+        Click(r.reviveBtn);
+        Frame(1, Update(Me, "\"mask\":256,\"state\":0"));
         Frame(1, Kill(2, Me));
         Assert.True(r.gameObject.activeSelf);
         Assert.Equal("你被<color=#FA9900>P2</color>击落了", r.killer.text);
@@ -145,8 +150,8 @@ public class HudTests
     [Fact]
     public void JoystickFollowsKeysAndTheFirstPointer()
     {
-        var j = Battle(Start(User(Me))).joystick;
-        var t = j.transform;
+        var t = Battle(Start(User(Me))).transform.Find("Joystick");
+        var j = t.GetComponent<JoystickToControl>();
         Host.PressKey(KeyCode.A);
         Host.Step(0.1f);
         Assert.Equal(new Vector3(-60, 1, 0.5f), new Vector3(t.Find("Image").localPosition.x, Alpha(t, "ArrowLeft"), Alpha(t, "ArrowRight")));
@@ -161,6 +166,28 @@ public class HudTests
         Assert.Equal(60, t.Find("Image").localPosition.x);
         j.OnPointerUp(new PointerEventData { pointerId = 1 });
         Assert.Equal(new Vector3(0, 0.5f, 0.5f), new Vector3(t.Find("Image").localPosition.x, Alpha(t, "ArrowLeft"), Alpha(t, "ArrowRight")));
+    }
+
+    [Fact]
+    public void JoystickDirectionPlaysOnMeAndIsSentToTheServer()
+    {
+        Battle(Start(User(Me)));
+        var arm = GameData.inst.me.Player.GetComponent<DragonBones.UnityArmatureComponent>().armature;
+        Run(2);   // the born clip
+        string played = "";
+        foreach (var key in new[] { KeyCode.A, KeyCode.D })
+        {
+            Host.PressKey(key);
+            Run(0.2f);
+            played += arm.animation.lastAnimationName + " ";
+        }
+        Host.ReleaseKey(KeyCode.A);
+        Host.ReleaseKey(KeyCode.D);
+        Run(0.2f);
+        Assert.Equal("left right down", played + arm.animation.lastAnimationName);
+        Thread.Sleep(100);
+        var sent = server.received.FindAll(m => m.route == Pomelo.DotNetClient.Route.CONTROL);
+        Assert.Equal(new uint[] { 1, 2, 0 }, sent.ConvertAll(m => Client.Area.Handler.control.Parser.ParseFrom(m.body).Control));
     }
 
     [Fact]

@@ -115,7 +115,7 @@ public class LobbyTests : System.IDisposable
         Assert.False(tip.gameObject.activeSelf);
         Assert.Equal("00:01", tip.timeLab.text);
         Answered();
-        Assert.Equal(new[] { Route.MATCH, Route.CANCEL_MATCH, Route.LEAVE_ROOM }, server.received);
+        Assert.Equal(new[] { Route.MATCH, Route.CANCEL_MATCH, Route.LEAVE_ROOM }, server.received.ConvertAll(m => m.route));
         Assert.Empty(Host.Errors);
     }
 }

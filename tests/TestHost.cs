@@ -36,7 +36,7 @@ static class TestHost
     // A battle as the game starts it: GameStart logs in to the server stand-in, whose session (lines
     // "frame route json") pushes onStart (battle, map, HUD); later frames go to GameManager.OnFrame.
     public const uint Me = 10001;   // the server stand-in's user (stubs/GameServer/user.json)
-    static GameServer.Server server;
+    public static GameServer.Server server;
 
     public static string User(uint uid, uint team = 0, int x = 0, int score = 0)
     {

@@ -2,7 +2,7 @@
 // TCP with the framing of Pomelo.DotNetClient.Package, and sends a session file's pushes at the frames it
 // names. No game rules, no physics.
 // Settings: Resources/settings.json (host, port, shared with the client) and user.json (the logged-in user,
-// the names already taken, the match reply's left time).
+// the names already taken).
 // Session file lines: "# comment", "interval <ms>" (one frame, default 50), "<frame> <route> <json>" and
 // "<frame> mark|click <...>" (the example's, ignored here); frame 0 is when the login reply is sent.
 // A player update without a mask gets the bits of the fields it gives.
@@ -28,8 +28,7 @@ namespace GameServer
         public int port;
         public PRO_LoginUser user;
         public List<string> takenNames = new List<string>();
-        public uint matchLeftTime;
-        public readonly List<string> received = new List<string>();   // routes asked, in order
+        public readonly List<Message> received = new List<Message>();   // requests (route and body), in order
         int interval = 50;
         readonly List<(int frame, string route, byte[] body)> pushes = new List<(int, string, byte[])>();
         readonly List<TcpClient> clients = new List<TcpClient>();
@@ -52,7 +51,6 @@ namespace GameServer
             user = JsonParser.Default.Parse<PRO_LoginUser>(own.GetProperty("user").GetRawText());
             foreach (JsonElement name in own.GetProperty("takenNames").EnumerateArray())
                 takenNames.Add(name.GetString());
-            matchLeftTime = own.GetProperty("matchLeftTime").GetUInt32();
             if (sessionFile == null) return;
             foreach (string raw in File.ReadAllLines(sessionFile))
             {
@@ -126,7 +124,7 @@ namespace GameServer
                 Message m;
                 while ((m = Package.Read(s, out _)) != null)
                 {
-                    lock (received) received.Add(m.route);
+                    lock (received) received.Add(m);
                     Message r = new Message { route = m.route, id = m.id, body = new byte[0] };
                     switch (m.route)
                     {
@@ -139,9 +137,6 @@ namespace GameServer
                         case Route.RENAME:
                             if (takenNames.Contains(C.Game.Handler.rename.Parser.ParseFrom(m.body).Name))
                                 r.errcode = (uint)ERROR_CODE.RepetaedName;
-                            break;
-                        case Route.MATCH:
-                            r.body = new S.Game.Handler.match { LeftTime = matchLeftTime }.ToByteArray();
                             break;
                     }
                     Package.Write(s, Package.Response, r);
