@@ -25,7 +25,7 @@ namespace UnityEngine
         public static void Step(float deltaTime)
         {
             now += deltaTime;
-            Time.time = (float)now; Time.deltaTime = deltaTime; Time.frameCount++;
+            Time.time = (float)now; Time.deltaTime = deltaTime;
             Input.NextFrame();
             var list = behaviours.ToArray();
             foreach (var b in list) if (b.Live && !b.started) { b.started = true; Call(b, "Start"); }
@@ -51,7 +51,7 @@ namespace UnityEngine
         {
             foreach (var g in objects.ToArray()) Kill(g);
             objects.Clear(); behaviours.Clear(); invokes.Clear(); doomed.Clear();
-            now = 0; Time.time = Time.deltaTime = 0; Time.frameCount = 0;
+            now = 0; Time.time = Time.deltaTime = 0;
             Input.Clear(); PlayerPrefs.prefs.Clear(); Resources.cache.Clear();
             Screen.width = 1280; Screen.height = 720;
             Random.rnd = new System.Random(0);

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine (Time, Input, KeyCode, Screen, Application, Camera, PlayerPrefs, Debug, Sprite, Animator, Animation,
-// AudioClip, AudioListener, AudioSource): plain state the host sets and the game reads; animators and animations record what they were told.
+// AudioClip, AudioListener, AudioSource): plain state the host sets and the game reads; animators record what they were told.
 using System;
 using System.Collections.Generic;
 
@@ -8,7 +8,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time, deltaTime;
-        public static int frameCount;
     }
 
     public enum KeyCode { A = 97, D = 100 }
@@ -18,7 +17,6 @@ namespace UnityEngine
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         internal static HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>(),
             nextDown = new HashSet<KeyCode>(), nextUp = new HashSet<KeyCode>();
-        public static bool GetKey(KeyCode key) { return held.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
         // Presses and releases since the last frame count as down/up for this frame only.
@@ -94,16 +92,14 @@ namespace UnityEngine
     public sealed class Animator : Behaviour
     {
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-        /// <summary>Stand-in record: the last trigger set.</summary>
-        public string lastTrigger;
         public bool GetBool(string name) { return bools.TryGetValue(name, out var v) && v; }
         public void SetBool(string name, bool value) { bools[name] = value; }
-        public void SetTrigger(string name) { lastTrigger = name; }
+        public void SetTrigger(string name) { }
     }
 
-    public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
+    public enum WrapMode { Once = 1 }
 
-    /// <summary>No clips: Play and Stop only record whether it plays.</summary>
+    /// <summary>No clips: Play times the clip's length and Stop cancels it.</summary>
     public sealed class Animation : Behaviour
     {
         public WrapMode wrapMode;
@@ -112,9 +108,8 @@ namespace UnityEngine
         public float length = 1;
         public string endEvent;
         float played;
-        public bool isPlaying { get; private set; }
-        public bool Play() { isPlaying = true; played = 0; Host.OnFrame -= Step; Host.OnFrame += Step; return true; }
-        public void Stop() { isPlaying = false; Host.OnFrame -= Step; }
+        public void Play() { played = 0; Host.OnFrame -= Step; Host.OnFrame += Step; }
+        public void Stop() { Host.OnFrame -= Step; }
         void Step(float dt)
         {
             if (destroyed || (played += dt) < length) return;
