@@ -62,22 +62,19 @@ public class GameManager
         return list;
     }
 
-    /// <summary>
-    /// Shows the local player's revive panel with the name of the killer of that frame (empty when no
-    /// kill of the frame names one), or hides it when show is false.
-    /// </summary>
+    /// <summary>Shows the revive panel with the killer's name when a kill of that frame killed the local player; hides it when show is false.</summary>
     public void UpdateRevive(bool show, uint frameIndex)
     {
         BattleUI ui = BattleUI.inst;
-        if (!ui)
+        string killer = null;
+        if (!ui || (show && !myKillers.TryGetValue(frameIndex, out killer)))
         {
             return;
         }
         ui.reviveUI.UpdateVisible(show);
-        string killer;
         if (show)
         {
-            ui.reviveUI.UpdateKillerName(myKillers.TryGetValue(frameIndex, out killer) ? killer : string.Empty);
+            ui.reviveUI.UpdateKillerName(killer);
         }
     }
 

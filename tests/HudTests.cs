@@ -85,10 +85,8 @@ public class HudTests
     public void RevivePanelTellsTheKillerAndRevivesByButtonOrTimerUntilGameOver()
     {
         var r = Battle(Start(User(Me), User(2))).reviveUI;
-        Frame(1, Update(Me, "\"mask\":256,\"state\":2"));   // no kill names the killer
-        Assert.Equal("你被<color=#FA9900></color>击落了", r.killer.text);
-        Click(r.reviveBtn);
-        Frame(1, Update(Me, "\"mask\":256,\"state\":0"));
+        Frame(1, Kill(Me, 2));   // another player's death
+        Assert.False(r.gameObject.activeSelf);
         Frame(1, Kill(2, Me));
         Assert.True(r.gameObject.activeSelf);
         Assert.Equal("你被<color=#FA9900>P2</color>击落了", r.killer.text);
