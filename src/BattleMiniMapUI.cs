@@ -145,11 +145,19 @@ public class BattleMiniMapUI : MonoBehaviour
                 }
                 int index = -1;
                 GameObject redPoint;
-                // A new player gets the next free slot; once MAX_RED_POINT players have been seen,
-                // redPoints[index] throws.
+                // A new player takes over the marker of a player who has left, else the next free one.
                 if (!dicPlayerPoint.TryGetValue(bp.uid, out index))
                 {
                     index = dicPlayerPoint.Count;
+                    foreach (KeyValuePair<uint, int> pair in dicPlayerPoint)
+                    {
+                        if (!GameManager.inst.players.ContainsKey(pair.Key))
+                        {
+                            index = pair.Value;
+                            dicPlayerPoint.Remove(pair.Key);
+                            break;
+                        }
+                    }
                     dicPlayerPoint.Add(bp.uid, index);
                     redPoint = redPoints[index];
                 }

@@ -141,7 +141,6 @@ public class BattlePlayer : GameItem
                 y = userInfo.Update.Pos.Y;
             }
             
-            GameObject groupObject = new GameObject("container");
 			
 			GameObject standardRes = null;
 			if (assetName == null || Global.inst.CurrentSceneName == Global.SCENE_LOGIN) 
@@ -149,6 +148,7 @@ public class BattlePlayer : GameItem
 				CustomLogger.LogInfo (assetName);
 				return;
 			}
+            GameObject groupObject = new GameObject("container");
 			// Pooled objects are reused as they come out; only a freshly created one has its
 			// transform reset before being handed to the pool.
 			if(!SimpleObjectPool.Instance.TryGetObject(assetName, out standardRes))
@@ -921,7 +921,7 @@ public class BattlePlayer : GameItem
 		} 
 		
 		// 只有当前时间差大于最小值时才修改s
-		if(deltaTime > top10deltatime.Min())
+		else if(deltaTime > top10deltatime.Min())
 		{				
 			top10deltatime.Remove(top10deltatime.Min());
 			

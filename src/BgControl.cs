@@ -64,7 +64,7 @@ public class BgControl : MonoBehaviour {
 			Vector3 bgPos = new Vector3(-playerPos.x * ratioX, -playerPos.y * ratioY, transform.localPosition.z);
 			transform.localPosition = bgPos ;
 
-			if( copyOther ){
+			if( copyOther && bg2 ){
 				// The copy sits on the side the player is heading toward, right when x is
 				// positive, left otherwise, so no gap shows at the edge.
 				if( playerPos.x > 0 ){

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 /// <summary>
 /// 一个Key表示一个带权重的组合
@@ -19,8 +20,8 @@ public class ItemValue
         // parts are ignored.
         if (valueStr.Length >= 2)
         {
-            value1 = float.Parse(valueStr[0]);
-            value2 = float.Parse(valueStr[1]);
+            value1 = float.Parse(valueStr[0], CultureInfo.InvariantCulture);
+            value2 = float.Parse(valueStr[1], CultureInfo.InvariantCulture);
         }
     }
 }

@@ -44,6 +44,9 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
     {
         if( eventData.pointerId == pointId )
         {
+            Vector2 local;
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(_image.rectTransform, eventData.position, eventData.pressEventCamera, out local);
+            _x = local.x;
             CheckRanges();
             isSend = true;
         }

@@ -90,10 +90,9 @@ public class MyHeadWindow : MonoBehaviour
     {
         if (obj.errcode == (uint)ERROR_CODE.Success)
         {
+            GameData.inst.CtxUser.HeadId = id;
             if (main)
             {
-                // The stored head changes only when main is set; the tip and Hide run either way.
-                GameData.inst.CtxUser.HeadId = id;
                 main.UpdateHeadIcon();
             }
             FloatTips.inst.ShowMessage("修改成功", true);

@@ -653,15 +653,15 @@ public class SoldierAvatar : MonoBehaviour
         if (effects.TryGetValue(EFFECT_SMOKE, out trailItem))
         {
             GameObject item;
-            // While the blow effect is still running, the smoke trail is hidden. The method
-            // returns early, so this.pos is not updated on that call, and the next direct spans
-            // every skipped update.
+            // While the blow effect is still running, the smoke trail is hidden; this.pos still
+            // follows, so the next direct spans one update only.
             if (effects.TryGetValue(EFFECT_BLOW, out item) && IsPlayEffect(item))
             {
                 if (trailItem.activeSelf)
                 {
                     trailItem.SetActive(false);
                 }
+                this.pos = source;
                 return;
             }
 

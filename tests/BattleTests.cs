@@ -128,6 +128,9 @@ public class BattleTests
         Frame(6, "\"spawnExpFoods\":[98]");
         Assert.Same(food, layer.Find("FoodItem"));   // out of the pool again
         Assert.Equal(new Vector3(-47.5f, -17.5f, 0.1f), food.localPosition);
+        layer.gameObject.name = "Layer";   // no item layer: the item is not shown
+        Frame(7, "\"physic\":[{\"uid\":3,\"cfgid\":3001,\"pos\":{\"x\":0,\"y\":0}}]");
+        layer.gameObject.name = "GameLayer";
         Run(0.5f);
         Assert.Empty(Host.Errors);
     }

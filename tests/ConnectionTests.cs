@@ -58,7 +58,7 @@ public class ConnectionTests
     [Fact]
     public void LeavePushRemovesThatPlayerFromTheBattle()
     {
-        TestHost.Battle(TestHost.Start(TestHost.User(TestHost.Me), TestHost.User(7)), "interval 10", "5 onLeave {\"uid\":7}");
+        TestHost.Battle(TestHost.Start(TestHost.User(TestHost.Me), TestHost.User(7)), "interval 100", "5 onLeave {\"uid\":7}");
         GameObject view = GameManager.inst.GetPlayer(7).GameObject;
         TestHost.StepUntil(() => !GameManager.inst.players.ContainsKey(7));
         Host.Step(0.05f);

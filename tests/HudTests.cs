@@ -63,6 +63,14 @@ public class HudTests
         Frame(1, Kill(Me, 2));
         Host.Step(0.1f);
         Assert.False(m.Find("P2").gameObject.activeSelf);
+        // more than the twelve markers join over time, each after one has left
+        for (uint uid = 3; uid < 16; uid++)
+        {
+            GameManager.inst.RemovePlayer(uid - 1);
+            Frame(uid, "\"update\":[" + User(uid) + "]");
+            Host.Step(0.1f);
+        }
+        Assert.True(m.Find("P15").gameObject.activeSelf);
     }
 
     [Fact]
@@ -133,6 +141,9 @@ public class HudTests
         Frame(1, Update(Me, "\"mask\":1,\"pos\":{\"x\":-1000,\"y\":500}"));
         Run(1);
         Assert.Equal(far.Find("bg").localPosition.x - 48.5f, far.GetChild(1).localPosition.x);
+        new GameObject("Near").AddComponent<BgControl>();   // no bg child to copy
+        Host.Step(0.1f);
+        Assert.Empty(Host.Errors);
 
         var parent = new GameObject("Cameras").transform;
         parent.localPosition = new Vector3(3, 2, 1);
@@ -158,8 +169,11 @@ public class HudTests
         Host.ReleaseKey(KeyCode.A);   // D holds it right
         Host.Step(0.1f);
         Assert.Equal(new Vector3(60, 0.5f, 1), new Vector3(t.Find("Image").localPosition.x, Alpha(t, "ArrowLeft"), Alpha(t, "ArrowRight")));
-        j.OnPointerDown(new PointerEventData { pointerId = 1 });
-        j.OnPointerDown(new PointerEventData { pointerId = 2 });
+        // the thumb follows the pointer that pressed first, held between the ends
+        j.OnPointerDown(new PointerEventData { pointerId = 1, position = t.position + new Vector3(-25, 0, 0) });
+        Assert.Equal(new Vector3(-25, 1, 0.5f), new Vector3(t.Find("Image").localPosition.x, Alpha(t, "ArrowLeft"), Alpha(t, "ArrowRight")));
+        j.OnDrag(new PointerEventData { pointerId = 1, position = t.position + new Vector3(200, 0, 0) });
+        j.OnPointerDown(new PointerEventData { pointerId = 2, position = t.position });
         j.OnPointerUp(new PointerEventData { pointerId = 2 });   // not the pointer that pressed first
         Assert.Equal(60, t.Find("Image").localPosition.x);
         j.OnPointerUp(new PointerEventData { pointerId = 1 });

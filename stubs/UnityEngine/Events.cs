@@ -32,10 +32,12 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.EventSystems
 {
-    /// <summary>Stand-in: built with new PointerEventData { pointerId = n } by whoever delivers the event.</summary>
+    /// <summary>Stand-in: built with new PointerEventData { pointerId = n, position = screen point } by whoever delivers the event.</summary>
     public class PointerEventData
     {
         public int pointerId;
+        public Vector2 position;
+        public Camera pressEventCamera;
     }
 
     public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }

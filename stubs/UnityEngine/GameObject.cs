@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine (GameObject, Transform, RectTransform): the scene graph. Every transform is a
+// Stand-in for UnityEngine (GameObject, Transform, RectTransform, RectTransformUtility): the scene graph. Every transform is a
 // RectTransform; world position = parent position + localPosition scaled by the parents' scales (rotation is only stored).
 using System;
 using System.Collections;
@@ -113,6 +113,7 @@ namespace UnityEngine
             return t;
         }
         public Transform FindChild(string n) { return Find(n); }
+        public Vector3 InverseTransformPoint(Vector3 p) { return Div(p - position, Lossy); }
 
         static Vector3 Mul(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
         static Vector3 Div(Vector3 a, Vector3 b) { return new Vector3(a.x / b.x, a.y / b.y, a.z / b.z); }
@@ -126,6 +127,16 @@ namespace UnityEngine
         {
             get { return localPosition; }
             set { localPosition.x = value.x; localPosition.y = value.y; }
+        }
+    }
+
+    /// <summary>Stand-in: the canvas is a screen-space overlay, so a screen point is a world point and the camera is not used.</summary>
+    public static class RectTransformUtility
+    {
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            localPoint = rect.InverseTransformPoint(new Vector3(screenPoint.x, screenPoint.y, 0));
+            return true;
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine (Object, Component, Behaviour, MonoBehaviour): a destroyed object equals null,
-// Destroy takes effect at the end of the frame, Instantiate clones a hierarchy with its components and field values.
+// Destroy takes effect at the end of the frame (DestroyImmediate at once), Instantiate clones a hierarchy with its components and field values.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -49,6 +49,7 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { if (obj && !Host.doomed.Contains(obj)) Host.doomed.Add(obj); }
         public static void DestroyObject(Object obj) { Destroy(obj); }
+        public static void DestroyImmediate(Object obj) { if (obj) { Host.doomed.Remove(obj); Host.Kill(obj); } }
 
         static GameObject Copy(GameObject s, Dictionary<object, object> map)
         {

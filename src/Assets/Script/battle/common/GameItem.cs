@@ -105,7 +105,8 @@ namespace Assets.Script.battle.common {
                 }
 
                 // Auto-kill is off so this tweener stays reusable by ChangeEndValue on later
-                // updates; Clear must kill it.
+                // updates; a finished one is killed here before it is replaced, and Clear kills the last.
+                KillTween();
                 tweener = renderItem.transform.DOLocalMove(tarPos, durationTime).SetEase(Ease.Linear)
                     .SetAutoKill(false);
 
@@ -169,9 +170,9 @@ namespace Assets.Script.battle.common {
                 DBAnimaOpt opt = renderItem.GetComponent<DBAnimaOpt>();
                 if (opt!=null)
                 {
-                    // The DBAnimaOpt component is removed before pooling so a reused object does
-                    // not carry it.
-                    GameObject.Destroy(opt);
+                    // The DBAnimaOpt component is removed at once before pooling, so an item that
+                    // reuses the object in the same frame adds its own.
+                    GameObject.DestroyImmediate(opt);
                 }
                 SimpleObjectPool.Instance.RecycleObject(renderItem);
                 renderItem = null;

@@ -75,15 +75,16 @@ namespace Assets.Script.battle.common
 
                 renderItem = standardRes;
                 renderItem.name = cfgId + string.Empty;
-                Transform parent = GameObject.Find("GameLayer").transform;
+                GameObject parent = GameObject.Find("GameLayer");
 
                 if(parent)
                 {
-                    renderItem.transform.SetParent(parent);
+                    renderItem.transform.SetParent(parent.transform);
                 }
                 else
                 {
                     Clear();
+                    return;
                 }
                 if (standardRes == null)
                 {
