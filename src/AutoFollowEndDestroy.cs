@@ -13,9 +13,9 @@ public class AutoFollowEndDestroy : MonoBehaviour
         if (target != null && target.enabled)
         {
             Vector3 tPos = this.transform.position;
-            Vector3 target = this.target.GameObject.transform.position;
+            Vector3 targetPos = this.target.GameObject.transform.position;
 
-            float distance = Mathf.Sqrt((tPos.x - target.x) * (tPos.x - target.x) + (tPos.y - target.y) * (tPos.y - target.y));
+            float distance = Mathf.Sqrt((tPos.x - targetPos.x) * (tPos.x - targetPos.x) + (tPos.y - targetPos.y) * (tPos.y - targetPos.y));
 
             float width = GameData.inst.sceneSize.x;
 

@@ -16,7 +16,7 @@ public class BaseWindow : MonoBehaviour, IWindow
     public int WindowType { get; set; }
     public float Width { get { return window ? ((RectTransform)window.transform).sizeDelta.x : 0; } }
     public float Height { get { return window ? ((RectTransform)window.transform).sizeDelta.y : 0; } }
-    public EWindowID WidowId { get; set; }
+    public EWindowID WindowId { get; set; }
 
     protected virtual void Awake()
     {

@@ -81,22 +81,22 @@ public class BattleMiniMapUI : MonoBehaviour
             {
                 if (bp.uid == GameData.inst.CtxUser.UserId)
                 {
-                    pointPath = "pointc_" + GameDictionary.DEFAUL_MY_TEAM;
+                    pointPath = "pointc_" + GameDictionary.DEFAULT_MY_TEAM;
                 }
                 else
                 {
-                    pointPath = "pointb_" + GameDictionary.DEFAUL_OTHER_TEAM;
+                    pointPath = "pointb_" + GameDictionary.DEFAULT_OTHER_TEAM;
                 }
             }
             else
             {
                 if (bp.uid == GameData.inst.CtxUser.UserId)
                 {
-                    pointPath = "pointc_" + GameDictionary.DEFAUL_MY_TEAM;
+                    pointPath = "pointc_" + GameDictionary.DEFAULT_MY_TEAM;
                 }
                 else
                 {
-                    pointPath = "pointb_" + GameDictionary.DEFAUL_OTHER_TEAM;
+                    pointPath = "pointb_" + GameDictionary.DEFAULT_OTHER_TEAM;
                 }
             }
         }

@@ -80,7 +80,7 @@ public class BattlePlayer : GameItem
 		floatBitmapNumber = playerUI.GetComponent<FloatBitmapNumber>();
 		playerUI.transform.SetParent(renderItem.transform);
 		playerUI.transform.localPosition = Vector3.zero;
-		playerUI.layer = (int)Layer.Playre;
+		playerUI.layer = (int)Layer.Player;
 		enabled = true;
 		
 		uid = userInfo.Uid;
@@ -107,7 +107,7 @@ public class BattlePlayer : GameItem
 		} 
 		else
 		{
-			avatar.SetBallStatus(isMe ? GameDictionary.DEFAUL_MY_TEAM : GameDictionary.DEFAUL_OTHER_TEAM);
+			avatar.SetBallStatus(isMe ? GameDictionary.DEFAULT_MY_TEAM : GameDictionary.DEFAULT_OTHER_TEAM);
 		}
 		
 		battlePlayerUI.UserInfo = userInfo;
@@ -171,8 +171,8 @@ public class BattlePlayer : GameItem
 			player.transform.SetParent(groupObject.transform);
 			player.transform.localPosition = Vector3.zero;
 			
-			groupObject.layer = (int)Layer.Playre;
-			player.layer = (int)Layer.Playre;
+			groupObject.layer = (int)Layer.Player;
+			player.layer = (int)Layer.Player;
 			
 			renderItem = groupObject;
         }
@@ -709,7 +709,7 @@ public class BattlePlayer : GameItem
 		
 		if (isMe && Controller.inst)
 		{
-			Controller.inst.SwichControl(curCtrl);
+			Controller.inst.SwitchControl(curCtrl);
 		}
 	}
 	
@@ -894,7 +894,7 @@ public class BattlePlayer : GameItem
 
 
 
-	public override void UpdatePostion (PRO_Vector2D pos)
+	public override void UpdatePosition (PRO_Vector2D pos)
 	{
 		// Dead players skip position updates, so the die tween is not overridden.
 		if(isDead == true)
@@ -936,7 +936,7 @@ public class BattlePlayer : GameItem
 			}
 		}
 		
-		base.UpdatePostion(pos);
+		base.UpdatePosition(pos);
 		
 	}
 	public bool IsWuDi{

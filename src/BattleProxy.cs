@@ -12,7 +12,7 @@ public class BattleProxy
         Send(Route.MATCH);
     }
 
-    public void CanCelMatch()
+    public void CancelMatch()
     {
         Send(Route.CANCEL_MATCH);
     }

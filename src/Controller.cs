@@ -80,7 +80,7 @@ public class Controller : MonoBehaviour
     }
 
     /// <summary>ctrl holds bit n for ControlType n.</summary>
-    public void SwichControl(uint ctrl)
+    public void SwitchControl(uint ctrl)
     {
         this.ctrl = ctrl;
         Show();

@@ -35,7 +35,7 @@ public class GameData
     }
 
     /// <summary>
-    /// The colour id a team shows in: the local team keeps DEFAUL_MY_TEAM, the others take the
+    /// The colour id a team shows in: the local team keeps DEFAULT_MY_TEAM, the others take the
     /// next free colour in the order they are first asked for.
     /// </summary>
     public uint PopTeamId(uint team)
@@ -43,7 +43,7 @@ public class GameData
         uint color;
         if (!teamColors.TryGetValue(team, out color))
         {
-            color = GameDictionary.DEFAUL_MY_TEAM;
+            color = GameDictionary.DEFAULT_MY_TEAM;
             if (team != myTeam)
             {
                 color = 2;
@@ -53,7 +53,7 @@ public class GameData
                 }
                 if (color > 3)
                 {
-                    color = GameDictionary.DEFAUL_OTHER_TEAM;
+                    color = GameDictionary.DEFAULT_OTHER_TEAM;
                 }
             }
             teamColors[team] = color;

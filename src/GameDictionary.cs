@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public static class GameDictionary
 {
-    public const uint DEFAUL_MY_TEAM = 1;
-    public const uint DEFAUL_OTHER_TEAM = 3;
+    public const uint DEFAULT_MY_TEAM = 1;
+    public const uint DEFAULT_OTHER_TEAM = 3;
 
     private static readonly Color[] noticeColors =
     {

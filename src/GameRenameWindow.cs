@@ -22,7 +22,7 @@ public class GameRenameWindow : MonoBehaviour
     uint headid;
     public Text playerId;
     bool isChangeName;
-    bool isChagneIcon;
+    bool isChangeIcon;
 
     // Use this for initialization
     void Start()

@@ -4,7 +4,7 @@ using Client.Game.Handler;
 
 public class GameRewardWindow : BaseWindow
 {
-    UnityArmatureComponent unityAramture;
+    UnityArmatureComponent unityArmature;
 
     private Transform slots;
     private Transform lblClickContinue;
@@ -29,7 +29,7 @@ public class GameRewardWindow : BaseWindow
             this.slots = trans.Find("Slots");
             this.lblClickContinue = trans.Find("lblClickContinue");
             this.lblClickContinue.gameObject.SetActive(false);
-            this.unityAramture = trans.FindChild("Armature").GetComponent<UnityArmatureComponent>();
+            this.unityArmature = trans.FindChild("Armature").GetComponent<UnityArmatureComponent>();
 
             SoundController.inst.StopBgSound();
             SoundController.inst.PlayAudio("ui_gameover", window, 0u, true);
@@ -77,8 +77,8 @@ public class GameRewardWindow : BaseWindow
 
                     string actionName = GetActionNameByRank(Mathf.CeilToInt(result.Rank / 3f));
 
-                    unityAramture.AddEventListener(EventObject.COMPLETE, OnUnityArmatureComplete);
-                    unityAramture.animation.Play(actionName, -1);
+                    unityArmature.AddEventListener(EventObject.COMPLETE, OnUnityArmatureComplete);
+                    unityArmature.animation.Play(actionName, -1);
                 }
             }
         }
@@ -87,13 +87,13 @@ public class GameRewardWindow : BaseWindow
 
     private void OnUnityArmatureComplete(string type, EventObject eventObject)
     {
-        unityAramture.RemoveEventListener(EventObject.COMPLETE, OnUnityArmatureComplete);
+        unityArmature.RemoveEventListener(EventObject.COMPLETE, OnUnityArmatureComplete);
         this.lblClickContinue.gameObject.SetActive(true);
-        this.cancelHandler.onClick.AddListener(ClickClosehanlder);
+        this.cancelHandler.onClick.AddListener(ClickCloseHandler);
 
     }
 
-    void ClickClosehanlder()
+    void ClickCloseHandler()
     {
         Close();
         WindowManager.instance.OpenWindow(EWindowID.TEAM_GAME_OVER_WINDOW, this.results);
@@ -101,7 +101,7 @@ public class GameRewardWindow : BaseWindow
 
     void OnDestroy()
     {
-        this.cancelHandler.onClick.RemoveListener(ClickClosehanlder);
+        this.cancelHandler.onClick.RemoveListener(ClickCloseHandler);
     }
 
 

@@ -13,7 +13,7 @@ interface IWindow
 
         float Height{ get; }
 
-        EWindowID WidowId{ get; set; }
+        EWindowID WindowId{ get; set; }
 
         void Show ();
 

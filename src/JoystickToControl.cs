@@ -36,7 +36,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
         _thumb = this.transform.Find("Image").GetComponent<Image>();
         _arrowLeft = this.transform.Find("ArrowLeft").GetComponent<Image>();
         _arrowRight = this.transform.Find("ArrowRight").GetComponent<Image>();
-        SetImagePostion();
+        SetImagePosition();
     }
 
     //---------------UI--------------//
@@ -56,7 +56,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
     {
         if (eventData.pointerId == pointId)
         {
-            ResetPostion();
+            ResetPosition();
             pointId = -1;
 
             isSend = true;
@@ -68,7 +68,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
     {
         if (eventData.pointerId == pointId)
         {
-            ResetPostion();
+            ResetPosition();
             pointId = -1;
             isSend = true;
         }
@@ -85,16 +85,16 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
         {
             _x = _right;
         }
-        SetImagePostion();
+        SetImagePosition();
     }
 
-    private void ResetPostion()
+    private void ResetPosition()
     {
         _x = 0;
-        SetImagePostion();
+        SetImagePosition();
     }
 
-    private void SetImagePostion()
+    private void SetImagePosition()
     {
         _thumb.rectTransform.anchoredPosition = new Vector3(_x, 0);
 
@@ -181,7 +181,7 @@ public class JoystickToControl : MonoBehaviour ,IPointerExitHandler, IPointerUpH
         // Repositioning runs only in frames where a key changed the state.
         if (isSend)
         {
-            SetImagePostion();
+            SetImagePosition();
             isSend = false;
         }
 		

@@ -1,5 +1,5 @@
 /// <summary>Render layers of scene objects.</summary>
 public enum Layer
 {
-    Playre = 8,
+    Player = 8,
 }

@@ -59,6 +59,6 @@ public class MatchTipWindow : MonoBehaviour {
     public void ClickCloseButton() {
         CustomLogger.LogInfo("取消匹配");
         Hide();
-        BattleProxy.inst.CanCelMatch();
+        BattleProxy.inst.CancelMatch();
     }
 }

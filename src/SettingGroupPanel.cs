@@ -44,12 +44,12 @@ public class SettingGroupPanel: MonoBehaviour
     /// <summary>
     /// 数值改变
     /// </summary>
-    /// <param name="toogle">对象</param>
+    /// <param name="toggle">对象</param>
     /// <param name="isOn">是否选中</param>
     /// <param name="key">key</param>
-    private void OnValueChanged(Toggle toogle, bool isOn, string key) 
+    private void OnValueChanged(Toggle toggle, bool isOn, string key) 
     {
-        ChangeButtonView(toogle);
+        ChangeButtonView(toggle);
         //数值 1表示开启
         PlayerPrefs.SetInt(key,(isOn == true) ? 1 : 0);
         Global.inst.UpdateKey(key, isOn);
@@ -71,9 +71,9 @@ public class SettingGroupPanel: MonoBehaviour
     /// </summary>
     /// <param name="toggle">toggle</param>
     /// <param name="key">key</param>
-    /// <param name="defaul">默认值</param>
-    void UpdateToggleBar(Toggle toggle, string key,int defaul = 0) {
-        int key_state = defaul;
+    /// <param name="defaultValue">默认值</param>
+    void UpdateToggleBar(Toggle toggle, string key,int defaultValue = 0) {
+        int key_state = defaultValue;
         if (PlayerPrefs.HasKey(key)) {
             key_state = PlayerPrefs.GetInt(key);
         }
@@ -87,14 +87,14 @@ public class SettingGroupPanel: MonoBehaviour
     /// <summary>
     /// 更改按钮角色
     /// </summary>
-    /// <param name="toogle"></param>
-    private void ChangeButtonView(Toggle toogle) 
+    /// <param name="toggle"></param>
+    private void ChangeButtonView(Toggle toggle) 
     {
         // Only the log-recording toggle changes the view: the save button shows only while it is
         // on.
-        if (toogle == recode)
+        if (toggle == recode)
         {
-            if (toogle.isOn)
+            if (toggle.isOn)
             {
                 saveBtn.gameObject.SetActive(true);
             }

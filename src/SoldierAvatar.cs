@@ -84,7 +84,7 @@ public class SoldierAvatar : MonoBehaviour
     private bool isPlayBlowEffect;
 
     /// <summary>
-    /// These durations and blowCount are not read in the code shown.
+    /// These durations and blowCount are never read.
     /// </summary>
     private float blowLeftCound = 0.2f;
     private float blowRightCound = 0.2f;
@@ -230,14 +230,13 @@ public class SoldierAvatar : MonoBehaviour
 
             // The child armature's z is set to 0 so the balloon renders in the character's own
             // depth plane.
-            var so = armatureComponent.armature.GetSlot("ball").childArmature.display;
-            GameObject goo = so as GameObject;
+            GameObject ballDisplay = armatureComponent.armature.GetSlot("ball").childArmature.display as GameObject;
 
-            if (goo)
+            if (ballDisplay)
             {
-                Vector3 v = goo.transform.localPosition;
+                Vector3 v = ballDisplay.transform.localPosition;
                 v.z = 0f;
-                goo.transform.localPosition = v;
+                ballDisplay.transform.localPosition = v;
             }
 
             emojiSlot = armatureComponent.armature.GetSlot("emoji");
@@ -364,8 +363,6 @@ public class SoldierAvatar : MonoBehaviour
         {
             item.transform.eulerAngles = vec;
 
-            var particles = item.GetComponentsInChildren<ParticleSystem>();
-
             if (!item.activeSelf)
             {
                 item.SetActive(true);
@@ -387,8 +384,6 @@ public class SoldierAvatar : MonoBehaviour
         GameObject item;
         if (effects.TryGetValue(EFFECT_QUICK_MOVE, out item))
         {
-            var particles = item.GetComponentsInChildren<ParticleSystem>();
-
             if (!item.activeSelf)
             {
                 item.SetActive(true);
@@ -427,7 +422,7 @@ public class SoldierAvatar : MonoBehaviour
                     var particles = item.GetComponentsInChildren<ParticleSystem>();
                     if (particles.Length > 0)
                     {
-                        bool isStop = false;
+                        bool isPlaying = false;
 
                         for (int i = 0; i < particles.Length; i++)
                         {
@@ -437,20 +432,20 @@ public class SoldierAvatar : MonoBehaviour
                             // is enough to keep the item visible.
                             if (!p.main.loop)
                             {
-                                isStop = p.isPlaying;
+                                isPlaying = p.isPlaying;
                             }
                             else
                             {
-                                isStop = true;
+                                isPlaying = true;
                             }
 
-                            if (isStop)
+                            if (isPlaying)
                             {
                                 break;
                             }
                         }
 
-                        if (!isStop)
+                        if (!isPlaying)
                         {
                             item.SetActive(false);
                         }
@@ -484,19 +479,19 @@ public class SoldierAvatar : MonoBehaviour
             // z is kept at 1 so depth ordering is not affected by scale.
             v.z = 1f;
             transform.localScale = v;
-            float i = 1 / scale;
+            float inverseScale = 1 / scale;
 
-            if ((bool)armatureComponent)
+            if (armatureComponent)
             {
 
                 Bone ballBone = armatureComponent.armature.GetBone("ball");
 
                 if (ballBone != null)
                 {
-                    ballBone.offset.scaleX = i;
-                    ballBone.offset.scaleY = i;
+                    ballBone.offset.scaleX = inverseScale;
+                    ballBone.offset.scaleY = inverseScale;
 
-                    CustomLogger.LogInfo(string.Format("气球缩放{0}倍，身体缩放{1}倍", scale, i));
+                    CustomLogger.LogInfo(string.Format("气球缩放{0}倍，身体缩放{1}倍", scale, inverseScale));
                 }
             }
         }
@@ -640,10 +635,10 @@ public class SoldierAvatar : MonoBehaviour
     /// <param name="pos"></param>
     public void UpdatePos(PRO_Vector2D pos)
     {
-        // Server positions arrive as integers scaled by 100. For example, X = 1250 gives a
-        // source.x of 12.5 units.
-        source.x = (float)pos.X / 100;
-        source.y = (float)pos.Y / 100;
+        // Server positions arrive in steps (Global.step per scene unit). For example, X = 1250
+        // gives a source.x of 12.5 units.
+        source.x = pos.X / Global.step;
+        source.y = pos.Y / Global.step;
         // direct is the old position minus the new one, so it points against the direction of
         // movement. The smoke particles are pushed backwards with a speed of 20 times the
         // per-update displacement.
@@ -824,13 +819,13 @@ public class SoldierAvatar : MonoBehaviour
                 // A count of 0 plays the "None" clip. Any other count plays a team colour prefix
                 // followed by the number, for example team 1 and count 3 give "lan_3". MAX_BALL is
                 // not applied here.
-                string color = "None";
+                string clipName = "None";
                 if (num > 0)
                 {
-                    color = GetActionColor(team) + num;
+                    clipName = GetActionColor(team) + num;
                 }
 
-                PlayBall(color);
+                PlayBall(clipName);
             }
         }
         ballNum = num;
@@ -910,14 +905,14 @@ public class SoldierAvatar : MonoBehaviour
     /// <summary>
     /// 播放小气泡动画
     /// </summary>
-    /// <param name="num"></param>
-    private void PlayBall(string num)
+    /// <param name="clipName"></param>
+    private void PlayBall(string clipName)
     {
         if (ball != null)
         {
             if (ball.animation != null)
             {
-                ball.animation.Play(num, -1);
+                ball.animation.Play(clipName, -1);
             }
         }
     }
@@ -1140,9 +1135,9 @@ public class SoldierAvatar : MonoBehaviour
         PlayEmoji(SoldierAvatar.EMOJI_SEE);
     }
 
-    private void StopAndPlay(string url = "")
+    private void StopAndPlay(string soundName = "")
     {
-        SoundController.inst.StopAndPlay(url, audioGameObject, uid);
+        SoundController.inst.StopAndPlay(soundName, audioGameObject, uid);
     }
 
     /// <summary>
@@ -1481,13 +1476,11 @@ public class SoldierAvatar : MonoBehaviour
 
             anim.eventDispatcher.RemoveEventListener(EventObject.COMPLETE, onEmojiComplete);
 
-            // This passes the DIE action name to the sound controller. It has the same value as
-            // SOUND_DIE.
-            StopAndPlay(DIE);
+            StopAndPlay(SOUND_DIE);
 
             actionName = SoldierAvatar.DIE;
 
-            // DIE is played without fade-in and loops indefinitely. Update stops driving
+            // DIE is played without fade-in, with the clip's own play count. Update stops driving
             // animations from then on.
             PlayAction(false);
 
@@ -1563,7 +1556,7 @@ public class SoldierAvatar : MonoBehaviour
     }
 
     /// <summary>
-    /// 停止特效播放
+    /// 关闭特效循环，让粒子自然播完
     /// </summary>
     /// <param name="effect"></param>
     private void StopLoopEffect(GameObject effect)
@@ -1579,14 +1572,14 @@ public class SoldierAvatar : MonoBehaviour
     }
 
     /// <summary>
-    /// 是否再播放动画
+    /// 是否在播放特效
     /// </summary>
     /// <param name="effect"></param>
     /// <returns></returns>
     private bool IsPlayEffect(GameObject effect)
     {
         var particles = effect.GetComponentsInChildren<ParticleSystem>();
-        bool isStop = false;
+        bool isPlaying = false;
 
         if (particles.Length > 0)
         {
@@ -1598,21 +1591,21 @@ public class SoldierAvatar : MonoBehaviour
 
                 if (!p.main.loop)
                 {
-                    isStop = p.isPlaying;
+                    isPlaying = p.isPlaying;
                 }
                 else
                 {
-                    isStop = true;
+                    isPlaying = true;
                 }
 
-                if (isStop)
+                if (isPlaying)
                 {
                     break;
                 }
             }
         }
 
-        return isStop;
+        return isPlaying;
     }
 
     public void PlayEffect(string effectName)
@@ -1630,7 +1623,7 @@ public class SoldierAvatar : MonoBehaviour
             // A one-shot effect that is still playing is deactivated first, so that calling
             // SetActive(true) restarts it from the beginning. A looping effect is left running as
             // it is.
-            if (IsPlayEffect(effect) && !IsloopEffect(effect))
+            if (IsPlayEffect(effect) && !IsLoopEffect(effect))
             {
                 effect.SetActive(false);
             }
@@ -1655,9 +1648,9 @@ public class SoldierAvatar : MonoBehaviour
     /// </summary>
     /// <param name="effect"></param>
     /// <returns></returns>
-    private bool IsloopEffect(GameObject effect)
+    private bool IsLoopEffect(GameObject effect)
     {
-        bool isStop = false;
+        bool isLoop = false;
         var particles = effect.GetComponentsInChildren<ParticleSystem>();
 
         if (particles.Length > 0)
@@ -1669,18 +1662,18 @@ public class SoldierAvatar : MonoBehaviour
 
                 if (mainModule.loop)
                 {
-                    isStop = mainModule.loop;
+                    isLoop = mainModule.loop;
                 }
 
 
-                if (isStop)
+                if (isLoop)
                 {
                     break;
                 }
             }
         }
 
-        return isStop;
+        return isLoop;
     }
 
     public void StopEffect(string effectName)

@@ -34,7 +34,7 @@ public class WindowManager
                 return null;
             }
             win = make(new GameObject(id.ToString()));
-            win.WidowId = id;
+            win.WindowId = id;
             win.InitWindow();
             opened[id] = win;
         }
@@ -57,9 +57,9 @@ public class WindowManager
     public void Forget(BaseWindow win)
     {
         BaseWindow cur;
-        if (opened.TryGetValue(win.WidowId, out cur) && cur == win)
+        if (opened.TryGetValue(win.WindowId, out cur) && cur == win)
         {
-            opened.Remove(win.WidowId);
+            opened.Remove(win.WindowId);
         }
     }
 }

@@ -86,11 +86,11 @@ public class EntityTests
         c.DressUpOrUpdate(Item(2010003), 0);
         Assert.Empty(c.CurrentUsingAvatars);
 
-        c.UpdatePackgeItem(Item(1020001), 50);
-        c.UpdatePackgeItem(Item(1010001), 9);
-        c.UpdatePackgeItem(Item(1020001), 70);
-        c.UpdatePackgeItem(Item(3010001), 1);
-        c.UpdatePackgeItem(Item(3010003), 1);
+        c.UpdatePackageItem(Item(1020001), 50);
+        c.UpdatePackageItem(Item(1010001), 9);
+        c.UpdatePackageItem(Item(1020001), 70);
+        c.UpdatePackageItem(Item(3010001), 1);
+        c.UpdatePackageItem(Item(3010003), 1);
         Assert.Equal(4, c.CurrentPackages.Count);
         Assert.Equal(70u, c.GoldQty());
         Assert.Equal(9u, c.DiamondQty());

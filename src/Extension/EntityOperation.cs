@@ -25,7 +25,7 @@ public static class EntityOperation{
     /// Sets the quantity rather than adding to it. A missing item is appended, and qty 0 keeps the
     /// entry with quantity 0.
     /// </summary>
-    public static void UpdatePackgeItem(this ContextUser ctxUser, ItemBase item, uint qty){
+    public static void UpdatePackageItem(this ContextUser ctxUser, ItemBase item, uint qty){
         var pItem = ctxUser.CurrentPackages.Find(x => x.Item.Id == item.Id);
         if(null == pItem){
             pItem = new PackageItem{Item = item};

@@ -28,21 +28,21 @@ namespace Assets.Script.battle.common {
         {
             this.pos = pos;
             durationTime = tweenTime;
-            UpdatePostion(pos);
+            UpdatePosition(pos);
         }
 
         /// <summary>
         /// 根据pos单独更新位置
         /// </summary>
         /// <param name="pos"></param>
-        public virtual void UpdatePostion(PRO_Vector2D pos)
+        public virtual void UpdatePosition(PRO_Vector2D pos)
         {
             if (renderItem == null || pos == null) return;
             Vector3 cur = renderItem.transform.localPosition;
             Vector3 tarPos = GetPos(pos);
             float distance = Vector3.Distance(tarPos, cur);
-            float tmp = GameData.inst.sceneSize.x;
-            float half = tmp * 0.5f;
+            float width = GameData.inst.sceneSize.x;
+            float half = width * 0.5f;
             // A zero duration snaps to the target and leaves any running tween as it is.
             if (durationTime == 0)
             {
@@ -59,7 +59,7 @@ namespace Assets.Script.battle.common {
                     {
                         if (tarPos.x > 0)
                         {
-                            // The item is moved one world width (half to -half is tmp) so it keeps
+                            // The item is moved one world width (half to -half is width) so it keeps
                             // sliding the same way, e.g. with width 100 an item at -48 jumps to 52
                             // and then eases toward a target near 50.
                             float x = half + (cur.x - (-half));
@@ -95,11 +95,11 @@ namespace Assets.Script.battle.common {
                 {
                     if (tarPos.x > 0)
                     {
-                        cur.x = tmp + cur.x;
+                        cur.x = width + cur.x;
                     }
                     else
                     {
-                        cur.x = -tmp + cur.x;
+                        cur.x = -width + cur.x;
                     }
                     renderItem.transform.localPosition = cur;
                 }
