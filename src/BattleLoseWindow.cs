@@ -18,8 +18,6 @@ public class BattleLoseData {
         this.rank = rank;
         this.killNum = killNum;
         this.playerName = playerName;
-
-        new object();
     }
 }
 

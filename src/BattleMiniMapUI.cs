@@ -51,8 +51,9 @@ public class BattleMiniMapUI : MonoBehaviour
         signMe = transform.Find("SignMe");
     }
     /// <summary>
-    /// Picks the marker sprite name: in team mode the team leader gets "pointa", the local user
-    /// "pointc", others "pointb"; outside team mode only the local user versus others matters.
+    /// Picks the marker sprite name: in team mode the best-ranked player of each team gets
+    /// "pointa", the local user "pointc", others "pointb"; outside team mode only the local user
+    /// versus others matters.
     /// </summary>
     string GetPathByTeam(BattlePlayer bp)
     {
@@ -110,9 +111,6 @@ public class BattleMiniMapUI : MonoBehaviour
         sceneHeight = GameData.inst.sceneSize.y;
         scaleX = miniMapWidth / sceneWidth;
         scaleY = miniMapHeight / sceneHeight;
-        var collections = GameManager.inst.players.Values;
-        // count is not used by the loop below, so more players than markers are not capped here.
-        int count = Mathf.Min(collections.Count, redPoints.Count);
         foreach (BattlePlayer bp in GameManager.inst.players.Values)
         {
             if (bp!=null && bp.GameObject)
@@ -166,15 +164,15 @@ public class BattleMiniMapUI : MonoBehaviour
                     redPoint = redPoints[index];
                 }
                 string pointPath = GetPathByTeam(bp);
-                Image hitSpriter = redPoint.GetComponent<Image>();
-                // The Image's name caches the loaded sprite name so the sprite is only reloaded
-                // when the team or role changes.
-                if (hitSpriter.name != pointPath)
+                Image pointImage = redPoint.GetComponent<Image>();
+                // The sprite is loaded only when the Image's name differs from its path; the rename
+                // at the end of this loop makes the two differ on every frame.
+                if (pointImage.name != pointPath)
                 {
-                    hitSpriter.name = pointPath;
-                    hitSpriter.sprite = AssetManager.LoadSprite(pointPath, "battle");
+                    pointImage.name = pointPath;
+                    pointImage.sprite = AssetManager.LoadSprite(pointPath, "battle");
                 }
-                hitSpriter.SetNativeSize();
+                pointImage.SetNativeSize();
                 this.vec.x = x;
                 this.vec.y = z;
                 redPoint.transform.localPosition = this.vec;

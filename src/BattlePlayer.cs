@@ -127,9 +127,9 @@ public class BattlePlayer : GameItem
 		if (renderItem == null)
 		{
 			// When several avatar items are equipped, the last one iterated decides assetName.
-			foreach(KeyValuePair<uint,uint> AvatarCfgID in userInfo.Avatars){
+			foreach(KeyValuePair<uint,uint> avatarItem in userInfo.Avatars){
 			
-				ItemVO vo = ConfigManager.Instance.FetchConfigByPK<ItemVO>("items",(int)AvatarCfgID.Value);
+				ItemVO vo = ConfigManager.Instance.FetchConfigByPK<ItemVO>("items",(int)avatarItem.Value);
 		        AvatarVO avtVO = AvatarManager.inst.getAvatar((uint) vo.avatarId);
 		        assetName = avtVO.assetName;   	
         	}
@@ -275,7 +275,7 @@ public class BattlePlayer : GameItem
 			    // non-zero count shows the stun emoji and the burst.
 			    if(userInfo.Update.BallNum > update.BallNum && update.BallNum != 0)
 			    {
-			        PlayEmoji("yun");
+			        PlayEmoji(SoldierAvatar.EMOJI_YUN);
                     if (avatar)
 					{
                         avatar.BaoZha();
@@ -283,12 +283,12 @@ public class BattlePlayer : GameItem
 				}
 			    else if(userInfo.Update.BallNum < update.BallNum)
 			    {
-                    PlayEmoji("shengli");
+                    PlayEmoji(SoldierAvatar.EMOJI_SHENGLI);
 			    }
 			    else if(update.BallNum == MaxBallNum && isCreate == false && isAlive == false)
 			    {
 			        CustomLogger.LogInfo("非创建角色状态 并且球数最大");
-			        PlayEmoji("shengli");
+			        PlayEmoji(SoldierAvatar.EMOJI_SHENGLI);
 			    }
 			}
 
@@ -384,7 +384,7 @@ public class BattlePlayer : GameItem
 
 				if (avatar)
 		        {
-                    avatar.PlayEffect("EffectUpgrade");
+                    avatar.PlayEffect(SoldierAvatar.EFFECT_UPGRADE);
 		        }
 				
 				SoundController.inst.PlayAudio("LevelUp",renderItem,uid,true);
@@ -445,20 +445,17 @@ public class BattlePlayer : GameItem
 		{
 		    // Only the low three bits of LevelPoint count, so this is 0 to 7 and the cap is 3 to
 		    // 17 balls; for example 5 points gives 13.
-		    uint skillPoint = userInfo.Update.LevelPoint >> 0 & 7;
-		    uint maxBall = skillPoint * 2 + 3;
+		    uint skillPoint = userInfo.Update.LevelPoint & 7;
 
-			return maxBall;
+			return skillPoint * 2 + 3;
 		}
 	}
 
 	private void UpdatePos()
 	{
-		PRO_Vector2D pos = userInfo.Update.Pos;
-
 		if (avatar)
 		{
-			avatar.UpdatePos(pos);
+			avatar.UpdatePos(userInfo.Update.Pos);
 		}
 	}
 
@@ -488,8 +485,6 @@ public class BattlePlayer : GameItem
 
 	private void UpdateSkill(bool isCreate = false)
 	{
-		uint skillId = userInfo.Update.SkillId;
-
 		if (isMe && Controller.inst)
 		{
 
@@ -516,7 +511,7 @@ public class BattlePlayer : GameItem
 		{
 			// Bits 0 to 8 are checked in order 1, 0, 2, 3 and so on, so the dead bit (checked
 			// first) stops the loop before any other effect is applied.
-			for (int i = 0; i < 9; i++)
+			for (int i = 0; i < (int)UserState.Max; i++)
 			{
 				int index = i;
 				
@@ -577,14 +572,14 @@ public class BattlePlayer : GameItem
 					Alive();
 					if (avatar)
 					{
-						avatar.PlayEffect("EffectWuDi");
+						avatar.PlayEffect(SoldierAvatar.EFFECT_WUDI);
 					}
 				}
 				else
 				{
 					if (avatar)
 					{
-						avatar.StopEffect("EffectWuDi");
+						avatar.StopEffect(SoldierAvatar.EFFECT_WUDI);
 					}
 				}
 				break;
@@ -597,14 +592,14 @@ public class BattlePlayer : GameItem
 					Alive();
 					if (avatar)
 					{
-						avatar.PlayEffect("EffectDian");
+						avatar.PlayEffect(SoldierAvatar.EFFECT_SKILL_DIAN);
 					}
 				}
 				else
 				{
 					if (avatar)
 					{
-						avatar.StopEffect("EffectDian");
+						avatar.StopEffect(SoldierAvatar.EFFECT_SKILL_DIAN);
 					}
 				}
 				break;
@@ -614,14 +609,14 @@ public class BattlePlayer : GameItem
 					Alive();
 					if (avatar)
 					{
-						avatar.PlayEffect("EffectDun");
+						avatar.PlayEffect(SoldierAvatar.EFFECT_SKILL_DUN);
 					}
 				}
 				else
 				{
 					if (avatar)
 					{
-						avatar.StopEffect("EffectDun");
+						avatar.StopEffect(SoldierAvatar.EFFECT_SKILL_DUN);
 					}
 				}
 				break;
@@ -631,7 +626,7 @@ public class BattlePlayer : GameItem
 					Alive();
 					if (avatar)
 					{
-						avatar.PlayEmoji("yun");
+						avatar.PlayEmoji(SoldierAvatar.EMOJI_YUN);
 					}
 				}
 				break;
@@ -804,10 +799,7 @@ public class BattlePlayer : GameItem
 			
 	        dieTweener = renderItem.transform.DOLocalMoveY(toY, time, false);
 	       	dieTweener.SetEase(Ease.OutCubic);
-	        dieTweener.onComplete = new DG.Tweening.Core.TweenCallback(() => 
-            {
-    			Hide();
-            });
+	        dieTweener.onComplete = Hide;
         }
 	}
 
@@ -960,7 +952,7 @@ public class BattlePlayer : GameItem
 	{
 		if(avatar)
 		{
-			avatar.PlayEffect("EffectDrink");
+			avatar.PlayEffect(SoldierAvatar.EFFECT_SKILL_COCO);
 		}
 	}
 	

@@ -18,12 +18,12 @@ public class BattleReviveUI : MonoBehaviour {
     {        
         death.text = Lang.inst.trans("UI_BattleReviveUI_Death");
         // Random.Range with int bounds excludes the maximum, so tips 0 to 8 are used.
-        int pp = Random.Range(0, 9);
-        tps.text = Lang.inst.trans("UI_BattleReviveUI_Tip" + pp);
+        int tipIndex = Random.Range(0, 9);
+        tps.text = Lang.inst.trans("UI_BattleReviveUI_Tip" + tipIndex);
     }
     void OnReliveBack(Message obj)
     {
-        if (obj.errcode == 0)
+        if (obj.errcode == (uint)ERROR_CODE.Success)
         {
             UpdateVisible(false);
         }
@@ -47,11 +47,11 @@ public class BattleReviveUI : MonoBehaviour {
             this.gameObject.SetActive(visible);
         }
     }
-    public void UpdateKillerName(string killName = "")
+    public void UpdateKillerName(string killerName = "")
     {
         if (killer)
         {
-            killer.text = string.Format(Lang.inst.trans("UI_BattleReviveUI_KillTip"), killName);
+            killer.text = string.Format(Lang.inst.trans("UI_BattleReviveUI_KillTip"), killerName);
             // Schedules an automatic revive three seconds after the panel opens; it only happens
             // when the killer label is assigned.
             this.Invoke("Revive", 3f);         

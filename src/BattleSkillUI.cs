@@ -59,7 +59,7 @@ public class BattleSkillUI : MonoBehaviour
            // Bits index*3 to index*3+2 hold that skill's level, 0 to 7; e.g. 0b010_001_011 gives
            // levels 3, 1 and 2 for skills 0, 1 and 2.
            uint lvl = (levelPoint >> (index * 3)) &7;
-           if (lvl >= 3)
+           if (lvl >= BattleSkillButton.maxLevel)
            {
                BattleUI.inst.UpdateSkillDesUI(Lang.inst.trans("Skill_Max_Tip"));
            }
@@ -84,7 +84,7 @@ public class BattleSkillUI : MonoBehaviour
     void OnSelectSkill(Message obj)
     {
        
-        if (obj.errcode == 0)
+        if (obj.errcode == (uint)ERROR_CODE.Success)
         {
             string desInit = string.Empty;
          
@@ -178,7 +178,7 @@ public class BattleSkillUI : MonoBehaviour
                     break;
             }
 
-            skillBtns[i].UpdateSkillLevel(lvl); CustomLogger.LogInfo(string.Format("技能点为：{0} 等级为：{1} 二进制数据：{2}",i,lvl,System.Convert.ToString((long)lvl,2)));
+            skillBtns[i].UpdateSkillLevel(lvl); CustomLogger.LogInfo(string.Format("技能点为：{0} 等级为：{1} 二进制数据：{2}",i,lvl,System.Convert.ToString(lvl,2)));
             
         }
         // Unsigned subtraction: at level 0 level-1 wraps to the maximum value, so the panel shows;

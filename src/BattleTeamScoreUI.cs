@@ -4,7 +4,7 @@ using UnityEngine;
 using Google.Protobuf.Collections;
 using System.Linq;
 /// <summary>
-/// Shows team scores only in room type 3; slot 1 always holds the local player's team, the rest
+/// Shows team scores only in the team room; slot 1 always holds the local player's team, the rest
 /// follow in team order.
 /// </summary>
 public class BattleTeamScoreUI : MonoBehaviour
@@ -29,9 +29,8 @@ public class BattleTeamScoreUI : MonoBehaviour
     }
     public void UpdateTeamScore(RepeatedField<uint> teamScore)
     {       
-        List<TeamScoreUI> list = new List<TeamScoreUI>();
         // Slot 1 is kept for the local team, so other teams fill slots from 2 upward.
-        uint curTeamId = 2;
+        uint nextSlot = 2;
         for (int i = 0; i < teamRanks.Values.Count; ++i)
         {
             uint score = 0;
@@ -52,8 +51,8 @@ public class BattleTeamScoreUI : MonoBehaviour
                 }
                 else
                 {
-                    ui = teamRanks[curTeamId];
-                    curTeamId++;
+                    ui = teamRanks[nextSlot];
+                    nextSlot++;
                 }
                 ui.UpdateTeam((uint)i + 1);
                 ui.Score = score;            
@@ -62,7 +61,7 @@ public class BattleTeamScoreUI : MonoBehaviour
     }
     public void UpdateShow()
     {
-        if (GameData.inst.lastRoomType == 3)
+        if (GameData.inst.lastRoomType == (uint)RoomType.TeamRoom)
         {
             this.gameObject.SetActive(true);
         }

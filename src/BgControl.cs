@@ -33,7 +33,7 @@ public class BgControl : MonoBehaviour {
 
 				// The bg2 null check keeps a re-enable from cloning the background a second time.
 				if( bg1 != null && bg2 == null ){
-					bg2 = Object.Instantiate( bg1 ) as Transform ;
+					bg2 = Object.Instantiate( bg1 ) ;
 					bg2.SetParent( transform ) ;
 					bg2.transform.localPosition = new Vector3( bg1.transform.localPosition.x + width, bg1.transform.localPosition.y ) ;
 				}

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class ConnectLoadingWindow : BaseWindow
 {
     /// <summary>
-    /// Sits on the window layer. Unlike the other windows here, CanPop is not set.
+    /// Sits on the window layer; CanPop is left unset.
     /// </summary>
     protected override void Awake()
     {

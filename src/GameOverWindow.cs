@@ -22,7 +22,6 @@ public class GameOverWindow : BaseWindow {
         if (window) {
             window.transform.localPosition = new Vector3();
             window.transform.localScale = new Vector3(1, 1, 1);
-            Transform panel = window.transform.Find("bg");
             returnMainPageBtn = window.transform.Find("Btn_HomePage").GetComponent<Button>();
             continueBtn = window.transform.Find("Btn_GoOn").GetComponent<Button>();
             myScore = window.transform.Find("bg").Find("MyScores").gameObject;
@@ -84,12 +83,8 @@ public class GameOverWindow : BaseWindow {
         // shown, and rows without a player are hidden.
         for (int i = 0; i < 6; i++) {
             BattlePlayer player = null;
-            PRO_UserInfo info = null;
             if (i < list.Count) {
                 player = list[i];
-            }
-            if (player != null) {
-                info = player.userInfo;
             }
             Transform item = window.transform.Find("bg").Find("GameOverList" + i);
             if (item != null)
@@ -99,17 +94,17 @@ public class GameOverWindow : BaseWindow {
         }
     } 
 
-    private void UpdateInfo(Transform item, BattlePlayer info)
+    private void UpdateInfo(Transform item, BattlePlayer player)
     {
         var data = item.Find("Info");
-        if (info != null)
+        if (player != null)
         {
             data.gameObject.SetActive(true);
             var ranking = data.FindChild("ranking").gameObject.GetComponent<Image>();
             var head = data.FindChild("Playeravatar").GetComponent<Image>();
             var nameText = data.FindChild("Playeravatar").FindChild("name").GetComponent<Text>();
             var numText = data.FindChild("ranking").FindChild("Text").GetComponent<Text>();
-            uint rank =info.rank;
+            uint rank =player.rank;
             // Ranks above 3 get a transparent badge and number text in the name colour. Ranks 1 to
             // 3 load sprites no_1 to no_3 from "rank".
             if (rank > 3)
@@ -125,12 +120,12 @@ public class GameOverWindow : BaseWindow {
             }
             numText.text = rank+"";
             // The head sprite is picked by rank, not by player.
-            head.sprite = AssetManager.LoadSprite("touxiang" + info.rank, "head");
-            nameText.text = info.userInfo.UserName + "";
-            data.FindChild("Score").GetComponent<Text>().text = info.userInfo.Update.Score + "";
-            data.FindChild("Kill").GetComponent<Text>().text = info.userInfo.Update.Kills + "";
-            data.FindChild("Death").GetComponent<Text>().text = info.userInfo.Update.Deads + "";
-            if (info.isMe)
+            head.sprite = AssetManager.LoadSprite("touxiang" + player.rank, "head");
+            nameText.text = player.userInfo.UserName + "";
+            data.FindChild("Score").GetComponent<Text>().text = player.userInfo.Update.Score + "";
+            data.FindChild("Kill").GetComponent<Text>().text = player.userInfo.Update.Kills + "";
+            data.FindChild("Death").GetComponent<Text>().text = player.userInfo.Update.Deads + "";
+            if (player.isMe)
             {
                 myScore.SetActive(true);
                 var myPos = myScore.transform.localPosition;

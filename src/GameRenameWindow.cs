@@ -218,7 +218,7 @@ public class GameRenameWindow : MonoBehaviour
             if (main)
             {
                 GameData.inst.CtxUser.HeadId = headid;
-                main.GetComponent<MainManager>().UpdateHeadIcon();
+                main.UpdateHeadIcon();
             }
             FloatTips.inst.ShowMessage("修改成功", true);
         }

@@ -21,12 +21,12 @@ public class GameSettingWindow : BaseWindow
             window.transform.localScale = Vector3.one;
 
             this.closeBtn = window.transform.Find("CloseBtn").GetComponent<Button>();
-            Transform controller = window.transform.Find("Panel");
+            Transform panel = window.transform.Find("Panel");
             this.closeBtn.onClick.AddListener(() =>
             {
                 Close();
             });
-            settingGroupPanel = controller.GetComponent<SettingGroupPanel>();
+            settingGroupPanel = panel.GetComponent<SettingGroupPanel>();
         }
     }
 

@@ -44,7 +44,6 @@ public static class EntityMapping{
         foreach(var kPair in val.Avatars){
             var item = new PackageItem();
             var itemVO = ConfigManager.Instance.FetchConfigByPK<ItemVO>("items",(int)kPair.Value);
-            var avatar = AvatarManager.inst.getAvatar((uint)itemVO.avatarId);
             item.Item = itemVO.MapItemBase();
             item.Quantity = 1;
             r.CurrentUsingAvatars.Add(item);

@@ -36,14 +36,15 @@ public static class EntityOperation{
     }
 
     /// <summary>
-    /// Requires an entry with id 1020001 in CurrentPackages, because Find returns null without one.
+    /// Requires an entry with id Consts.GoldId in CurrentPackages, because Find returns null
+    /// without one.
     /// </summary>
     public static uint GoldQty(this ContextUser ctxUser){
-        return ctxUser.CurrentPackages.Find(x => x.Item.Id == 1020001).Quantity;
+        return ctxUser.CurrentPackages.Find(x => x.Item.Id == Consts.GoldId).Quantity;
     }
 
     public static uint DiamondQty(this ContextUser ctxUser){
-        return ctxUser.CurrentPackages.Find(x => x.Item.Id == 1010001).Quantity;
+        return ctxUser.CurrentPackages.Find(x => x.Item.Id == Consts.DiamondId).Quantity;
     }
 
     /// <summary>
@@ -54,9 +55,8 @@ public static class EntityOperation{
     }
 
     public static List<SkillItem> SkillItems(this ContextUser ctxUser){
-        var r = ctxUser.CurrentPackages.FindAll(x => x.Item.Type == ItemType.Skill)
-                                       .ConvertAll(x => new SkillItem());
-        return r;
+        return ctxUser.CurrentPackages.FindAll(x => x.Item.Type == ItemType.Skill)
+                                      .ConvertAll(x => new SkillItem());
     }
 
     public static void UpgradeSkill(this ContextUser ctxUser){

@@ -2,14 +2,9 @@
 using System;
 using UnityEngine;
 
-namespace DG.Tweening.Core
-{
-    public delegate void TweenCallback();
-}
-
 namespace DG.Tweening
 {
-    using DG.Tweening.Core;
+    public delegate void TweenCallback();
 
     // OutQuad is DOTween's default ease.
     public enum Ease { Linear, OutQuad, OutCubic }

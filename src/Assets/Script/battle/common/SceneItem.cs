@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using Unity;
-
 namespace Assets.Script.battle.common
 {
     /// <summary>
@@ -124,8 +122,6 @@ namespace Assets.Script.battle.common
             // Updates with no position leave both the position and pp unchanged.
             if (pp.Pos != null)
             {
-                pp.Pos.X = pp.Pos.X;
-                pp.Pos.Y = pp.Pos.Y;
                 pos = pp.Pos;
                 this.pp = pp;
                 base.UpdatePosAndVelocity(pp.Pos, tweenTime);
@@ -135,8 +131,6 @@ namespace Assets.Script.battle.common
         public virtual void ReadyShow(PRO_Physics pp)
         {
             this.pp = pp;
-            uint delta = pp.ApearTime;
-            uint currLocalTime = (uint)TimeTick.inst.getCurrentTime2();
             Init(pp);
         }
 
